@@ -1,0 +1,17 @@
+using GalviDex.Base;
+using GalviDex.Platform.Resources;
+
+namespace GalviDex.Platform.Business.BusinessFacade
+{
+	/// <summary>
+	/// Common base for the facades, with no state or behaviour.
+	/// </summary>
+	public class BaseBusinessFacade
+	{
+		#region Constructor
+		public BaseBusinessFacade()
+		{
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,7 @@
+namespace GalviDex.Platform.Business.BusinessService
+{
+    public class RoleService : BaseBusinessService
+    {
+        public RoleService() { }
+    }
+}

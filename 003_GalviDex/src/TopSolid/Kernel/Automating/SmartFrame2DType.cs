@@ -1,0 +1,35 @@
+using System.Runtime.Serialization;
+using System.Runtime.InteropServices;
+
+namespace TopSolid.Kernel.Automating
+{
+    /// <summary>
+    /// Some constants giving the type of a <see cref="SmartFrame2D"/>.
+    /// </summary>
+    [AvailableSinceVersion(7, 7, 0, 0)]
+    [DataContract]
+    [ComVisible(true)]
+    public enum SmartFrame2DType
+    {
+        /// <summary>
+        /// No information was known or could be obtained about the smart frame 2D type.
+        /// </summary>
+        [EnumMember] Unclassified = 0 - 1,
+        /// <summary>
+        /// No type has been determined.
+        /// </summary>
+        [EnumMember] None,
+        /// <summary>
+        /// This value is not defined by any entity : its value can be modified by the user.
+        /// </summary>
+        [EnumMember] Basic,
+        /// <summary>
+        /// This value is defined as the main or current frame 2D of an element.
+        /// </summary>
+        [EnumMember] Element,
+        /// <summary>
+        /// This value was selected from a smart frame 2D of a given element item.
+        /// </summary>
+        [EnumMember] Item,
+    }
+}
