@@ -25,6 +25,16 @@ namespace TopSolid.Kernel.Automating
 		{
 			version = (inMajor*100+inMinor)*1000*1000+inBuild*1000+inRevision;
 		}
+
+		/// <summary>
+		/// Instantiates an attribute of available since feature release, with revision 0.
+		/// </summary>
+		public AvailableSinceVersionAttribute(int inMajor, int inMinor, int inBuild) : this(inMajor, inMinor, inBuild, 0) {}
+
+		/// <summary>
+		/// Instantiates an attribute of available since feature release, with build and revision 0.
+		/// </summary>
+		public AvailableSinceVersionAttribute(int inMajor, int inMinor) : this(inMajor, inMinor, 0, 0) {}
 		
 		/// <summary>
 		/// Gets the version number of the building.

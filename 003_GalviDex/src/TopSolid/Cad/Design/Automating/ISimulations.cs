@@ -1,0 +1,24 @@
+using System.Runtime.InteropServices;
+using System.ServiceModel;
+using TopSolid.Kernel.Automating;
+
+namespace TopSolid.Cad.Design.Automating
+{
+	/// <summary>
+	/// Implemented by Simulations service.
+	/// This service can be used to manage simulations in designs.
+	/// </summary>
+	[ServiceContract]
+	[AvailableSinceVersion(7, 6, 0, 0)]
+	[ComVisible(true)]
+	public interface ISimulations
+	{
+		/// <summary>
+		/// Returns True if the specified document is a Simulation, and False otherwise.
+		/// </summary>
+		/// <param name="inDocumentId">A document identifier.</param>
+		[AvailableSinceVersion(7, 6, 0, 0)]
+		[OperationContract]
+		bool IsSimulation(DocumentId inDocumentId);
+	}
+}
