@@ -83,7 +83,7 @@ namespace WTTopSolidCAMPutToolList
 
         private double GetOperatingTime(ElementId tool)
         {
-            ParameterId[] parameters = TopSolidCamHost.Parameters.GetParameters(new ElementExId(tool));
+            ParameterId[] parameters = TopSolidCamHost.Parameters.GetParameters(new ElementExId(tool)).ToArray();
             foreach (ParameterId parameter in parameters)
             {
                 if (TopSolidCamHost.Parameters.GetName(parameter).Equals("$FeedRateTime",
@@ -99,7 +99,7 @@ namespace WTTopSolidCAMPutToolList
 
         private string GetTextParam(ElementId tool, string paramName)
         {
-            ParameterId[] parameters = TopSolidCamHost.Parameters.GetParameters(new ElementExId(tool));
+            ParameterId[] parameters = TopSolidCamHost.Parameters.GetParameters(new ElementExId(tool)).ToArray();
             foreach (ParameterId parameter in parameters)
             {
                 if (TopSolidCamHost.Parameters.GetName(parameter).Equals(paramName,
