@@ -223,6 +223,27 @@ namespace WTTopSolidCAMPutToolList
             return true;
         }
 
+        /// <summary>
+        /// Points TopSolidHost at the host that HostAddress and HostPort in the .cfg name. Without
+        /// HostAddress nothing is defined, and Connect uses the local host.
+        /// </summary>
+        public static void DefineHostConnection()
+        {
+            string installPath;
+            GetInstallPath(out installPath);
+            string configFilePath = Path.Combine(AppDataPath(installPath), AppName + ".cfg");
+            StringBuilder hostAddress = new StringBuilder(255);
+            StringBuilder hostPort = new StringBuilder(255);
+            if (File.Exists(configFilePath))
+            {
+                GetPrivateProfileString(AppName, "HostAddress", string.Empty, hostAddress, 255, configFilePath);
+                GetPrivateProfileString(AppName, "HostPort", string.Empty, hostPort, 255, configFilePath);
+            }
+            if (hostAddress.Length > 0)
+                TopSolidHost.DefineConnection(hostAddress.ToString(),
+                    int.Parse(hostPort.ToString(), CultureInfo.InvariantCulture), null, 0);
+        }
+
         public static bool CreateWTToolList(TopSolidToolListData data)
         {
             string exchPath;

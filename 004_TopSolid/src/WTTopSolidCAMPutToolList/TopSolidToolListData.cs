@@ -42,6 +42,7 @@ namespace WTTopSolidCAMPutToolList
         public bool FillData()
         {
             bool returnValue = false;
+            PutToolList.DefineHostConnection();
             TopSolidHost.Connect();
             TopSolidCamHost.Connect();
             try
