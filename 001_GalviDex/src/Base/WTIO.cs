@@ -36,7 +36,24 @@ namespace GalviDex.Base
             }
         }
   
+        //**************************************************************************
+        //  FUNCTION:         WTApplicationRootDirectory { get; }
+        //  DESCRIPTION:      Returns the folder of the WT programs (expert programs, helper
+        //                    programs): the program folder, also when an 'AppData' link moves
+        //                    the data.
+        //  RETURN:           String - WT Application Root Directory
+        //  NOTES:            .NET Property
+        //**************************************************************************
         private static String wtApplicationRootDirectory;
+        public static String WTApplicationRootDirectory
+        {
+            get
+            {
+                if(String.IsNullOrEmpty(wtApplicationRootDirectory))
+                    wtApplicationRootDirectory = ApplicationRootDirectory;
+                return wtApplicationRootDirectory;
+            }
+        }
 
         //**************************************************************************
         //  FUNCTION:         LocalAppDataDirectory { get; }
