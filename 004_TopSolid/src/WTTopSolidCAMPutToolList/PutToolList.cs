@@ -194,21 +194,14 @@ namespace WTTopSolidCAMPutToolList
             string installPath;
             if (GetInstallPath(out installPath))
             {
-                string configFilePath = Path.Combine(AppDataPath(installPath),
-                    AppName + ".cfg");
-                // The buffer holds at most 254 characters plus the terminator, and a longer
-                // OutputPath is cut off.
-                StringBuilder returnValue = new StringBuilder(255);
-                // When the .cfg file is missing or has no OutputPath, the buffer stays empty and
-                // the Exchange subfolder of the data folder is used.
-                if (File.Exists(configFilePath))
-                    GetPrivateProfileString(AppName, "OutputPath", string.Empty,
-                        returnValue, 255, configFilePath);
-                if (string.IsNullOrEmpty(returnValue.ToString()))
+                // When the .cfg file is missing or has no OutputPath, the Exchange subfolder of
+                // the data folder is used.
+                string outputPath = GetConfigValue(installPath, "OutputPath");
+                if (string.IsNullOrEmpty(outputPath))
                     exchangePath = Path.Combine(AppDataPath(installPath), "Exchange\\");
                 else
                 {
-                    exchangePath = returnValue.ToString();
+                    exchangePath = outputPath;
                     if (!exchangePath.EndsWith("\\"))
                         exchangePath = exchangePath + @"\";
                 }
@@ -224,6 +217,20 @@ namespace WTTopSolidCAMPutToolList
         }
 
         /// <summary>
+        /// Reads a key of the AppName section of the .cfg in the data folder; a missing file or key
+        /// gives an empty string. The buffer holds at most 254 characters plus the terminator, and
+        /// a longer value is cut off.
+        /// </summary>
+        private static string GetConfigValue(string installPath, string key)
+        {
+            string configFilePath = Path.Combine(AppDataPath(installPath), AppName + ".cfg");
+            StringBuilder returnValue = new StringBuilder(255);
+            if (File.Exists(configFilePath))
+                GetPrivateProfileString(AppName, key, string.Empty, returnValue, 255, configFilePath);
+            return returnValue.ToString();
+        }
+
+        /// <summary>
         /// Points TopSolidHost at the host that HostAddress and HostPort in the .cfg name. Without
         /// HostAddress nothing is defined, and Connect uses the local host.
         /// </summary>
@@ -231,17 +238,10 @@ namespace WTTopSolidCAMPutToolList
         {
             string installPath;
             GetInstallPath(out installPath);
-            string configFilePath = Path.Combine(AppDataPath(installPath), AppName + ".cfg");
-            StringBuilder hostAddress = new StringBuilder(255);
-            StringBuilder hostPort = new StringBuilder(255);
-            if (File.Exists(configFilePath))
-            {
-                GetPrivateProfileString(AppName, "HostAddress", string.Empty, hostAddress, 255, configFilePath);
-                GetPrivateProfileString(AppName, "HostPort", string.Empty, hostPort, 255, configFilePath);
-            }
+            string hostAddress = GetConfigValue(installPath, "HostAddress");
             if (hostAddress.Length > 0)
-                TopSolidHost.DefineConnection(hostAddress.ToString(),
-                    int.Parse(hostPort.ToString(), CultureInfo.InvariantCulture), null, 0);
+                TopSolidHost.DefineConnection(hostAddress, int.Parse(GetConfigValue(installPath, "HostPort"),
+                    CultureInfo.InvariantCulture), null, 0);
         }
 
         public static bool CreateWTToolList(TopSolidToolListData data)
