@@ -3,7 +3,7 @@ using System.Linq;
 using System.ComponentModel;
 using GalviDex.Base;
 
-namespace GalviDex.ZendaVia.WTEntities
+namespace GalviDex.Platform.WTEntities
 {
     /// <summary>
     /// Represents part data and part sitedata customized for action (e.g. tool ordering action).

@@ -1,7 +1,7 @@
 using System;
 using GalviDex.Base;
 
-namespace GalviDex.ZendaVia.WTEntities
+namespace GalviDex.Platform.WTEntities
 {
     /// <summary>
     /// Represents tool data and tool sitedata customized for action (e.g. tool ordering action).

@@ -1,6 +1,6 @@
 using GalviDex.Base;
 
-namespace GalviDex.ZendaVia.WTEntities
+namespace GalviDex.Platform.WTEntities
 {
     /// <summary>
     /// Represents the ToolPart selected to be ordered. Used to store the tool and the ordering params in list.

@@ -5,7 +5,7 @@ using System.Data.Common;
 using System.Linq;
 using GalviDex.Base;
 
-namespace GalviDex.ZendaVia.WTEntities
+namespace GalviDex.Platform.WTEntities
 {
    [DBTable("Parts", "ID", KeyName = "ID")]
    public class Part : ToolAndPartBase, IUpdatableFromCat, IHasOwner
@@ -280,7 +280,7 @@ namespace GalviDex.ZendaVia.WTEntities
       protected override void AssignValuesToInsertParameters()
       {
          AssignValuesToCommandParameters(InsertCommand);
-         // Cannot read back the auto increment from database for SQLite, T-SQL, and OleDb, so...
+         // The database numbers the part (auto increment); DBInsert reads the number back.
          AssignValueToCommandParameter(InsertCommand, "ID", null);
       }
 
@@ -295,6 +295,7 @@ namespace GalviDex.ZendaVia.WTEntities
                FKOwner.SetNewKeys(this, AppUserSettings.GetInstance().MasterOwnerNr);
             AssignValuesToInsertParameters();
             int rowsAffected = WTDP.ExecuteNonQuery(InsertCommand, conn, null, false);
+            ID = GetLastKey(null, true, conn, null);
             // CreateNewSitePart() autoinserts into the subdata table if the sitePart isn't an existing/known instance
             CreateNewSitePart();
             return rowsAffected;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.Common;
 using GalviDex.Base;
 
-namespace GalviDex.ZendaVia.WTEntities
+namespace GalviDex.Platform.WTEntities
 {
     public abstract class RevisionedEntity : WTEntity
     {

@@ -1,6 +1,6 @@
 using GalviDex.Base;
 
-namespace GalviDex.ZendaVia.WTEntities
+namespace GalviDex.Platform.WTEntities
 {
     [DBTable("", TableName = "Sites", KeyName = "Nr")]
     public class Site : WTDataBoundWithNumNoAutoKey

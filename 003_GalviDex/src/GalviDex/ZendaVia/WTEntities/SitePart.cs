@@ -1,6 +1,6 @@
 using GalviDex.Base;
 
-namespace GalviDex.ZendaVia.WTEntities
+namespace GalviDex.Platform.WTEntities
 {
     /// <summary>
     /// Represents basic site parameters for part. 

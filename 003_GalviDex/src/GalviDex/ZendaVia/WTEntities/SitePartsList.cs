@@ -1,6 +1,6 @@
 using GalviDex.Base;
 
-namespace GalviDex.ZendaVia.WTEntities
+namespace GalviDex.Platform.WTEntities
 {
     /// <summary>
     /// Provides list of SiteData.

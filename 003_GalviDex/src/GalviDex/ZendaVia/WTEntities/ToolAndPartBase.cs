@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Common;
 using GalviDex.Base;
 
-namespace GalviDex.ZendaVia.WTEntities
+namespace GalviDex.Platform.WTEntities
 {
     /// <summary>
     /// Represents an entity that can be a tool or a part.

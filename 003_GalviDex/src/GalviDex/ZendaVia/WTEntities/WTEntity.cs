@@ -4,7 +4,7 @@ using System.Linq;
 using System.Data.Common;
 using GalviDex.Base;
 
-namespace GalviDex.ZendaVia.WTEntities
+namespace GalviDex.Platform.WTEntities
 {
     /// <summary>
     /// Basic entity of database

@@ -1,0 +1,20 @@
+namespace GalviDex.Base
+{
+    /// <summary>
+    /// What the user has selected in the program (one instance per process).
+    /// </summary>
+    public class AppUserSelections
+    {
+        private static readonly AppUserSelections instance = new AppUserSelections();
+
+        public static AppUserSelections GetInstance()
+        {
+            return instance;
+        }
+
+        /// <summary>
+        /// The selected site; at first the default site (Site.DEFAULT_NR).
+        /// </summary>
+        public int SelSiteNr { get; set; } = 1;
+    }
+}
