@@ -4,7 +4,6 @@ using GalviDex.ShapeLibrary;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using GalviDex.Diagnostics;
 
 namespace GalviDex.WTDXF2GEO {
     /// <summary>
