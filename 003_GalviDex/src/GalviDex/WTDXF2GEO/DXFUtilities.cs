@@ -26,10 +26,11 @@ namespace GalviDex.WTDXF2GEO {
                 while (true) {
                     Point first = chain[0].StartPoint, last = chain[chain.Count - 1].EndPoint;
                     Func<Point, Point, bool> near = (a, b) => a.DistanceTo(b) <= tolerance;
-                    DXFGeomertyEntitiy next = left.FirstOrDefault(e => near(e.StartPoint, last) || near(e.EndPoint, last) || near(e.StartPoint, first) || near(e.EndPoint, first));
-                    if (next == null)
+                    int index = left.FindIndex(e => near(e.StartPoint, last) || near(e.EndPoint, last) || near(e.StartPoint, first) || near(e.EndPoint, first));
+                    if (index < 0)
                         break;
-                    left.Remove(next);
+                    DXFGeomertyEntitiy next = left[index];
+                    left.RemoveAt(index);
                     // Behind the chain an entity must start at its last point, in front end at its first.
                     bool atEnd = near(next.StartPoint, last) || near(next.EndPoint, last);
                     if (atEnd ? !near(next.StartPoint, last) : !near(next.EndPoint, first))
