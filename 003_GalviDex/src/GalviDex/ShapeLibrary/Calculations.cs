@@ -8,7 +8,7 @@ namespace GalviDex.ShapeLibrary
         /// Millimetres; the same tolerance that the CAM interface passes to the DXF conversion,
         /// so points that the conversion joined into one outline also compare equal here.
         /// </summary>
-        public const double Tolerance = 1e-3;
+        private const double Tolerance = 1e-3;
 
         public static bool TolerantEquals(double a, double b)
         {

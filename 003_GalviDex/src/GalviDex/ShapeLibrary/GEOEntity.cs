@@ -2,7 +2,8 @@ namespace GalviDex.ShapeLibrary
 {
     /// <summary>
     /// Kinds of GEO entities. A circle is a circular arc from startPoint to endPoint about
-    /// midPoint (the CAM interface draws it as an arc segment); a point marks a position.
+    /// midPoint (the CAM interface draws it as an arc segment); a point marks a position. The
+    /// DXF conversion makes no arc; the CAM interface's parser leaves arcs out of a cutter.
     /// </summary>
     public enum GEOType
     {
