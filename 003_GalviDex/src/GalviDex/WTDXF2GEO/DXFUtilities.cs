@@ -20,12 +20,12 @@ namespace GalviDex.WTDXF2GEO {
         public static List<DXFProfile> SearchForProfiles(DXFEntities entities, double tolerance) {
             var left = new List<DXFGeomertyEntitiy>(entities.Entities);
             var profiles = new List<DXFProfile>();
+            Func<Point, Point, bool> near = (a, b) => a.DistanceTo(b) <= tolerance;
             while (left.Count > 0) {
                 var chain = new List<DXFGeomertyEntitiy> { left[0] };
                 left.RemoveAt(0);
                 while (true) {
                     Point first = chain[0].StartPoint, last = chain[chain.Count - 1].EndPoint;
-                    Func<Point, Point, bool> near = (a, b) => a.DistanceTo(b) <= tolerance;
                     int index = left.FindIndex(e => near(e.StartPoint, last) || near(e.EndPoint, last) || near(e.StartPoint, first) || near(e.EndPoint, first));
                     if (index < 0)
                         break;
