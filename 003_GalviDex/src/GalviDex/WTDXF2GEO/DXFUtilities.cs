@@ -43,8 +43,7 @@ namespace GalviDex.WTDXF2GEO {
         }
 
         /// <summary>
-        /// Turns each profile to start at its end nearer the tip and orders the profiles by their
-        /// start, nearest the tip first.
+        /// Turns each profile to start at its end nearer the tip; MergeProfiles puts them in order.
         /// </summary>
         public static void CheckProfiles(List<DXFProfile> profiles) {
             foreach (DXFProfile profile in profiles) {
@@ -53,13 +52,11 @@ namespace GalviDex.WTDXF2GEO {
                     profile.Entities.ForEach(e => e.Reverse());
                 }
             }
-            List<DXFProfile> ordered = profiles.OrderBy(p => FromTip(p.Entities[0].StartPoint)).ToList();
-            profiles.Clear();
-            profiles.AddRange(ordered);
         }
 
         /// <summary>
-        /// The entities of all profiles in one list, profile after profile from the tip on.
+        /// The entities of all profiles in one list, profile after profile from the tip on (the
+        /// profiles of several layers together, so the order is made here).
         /// </summary>
         public static List<DXFGeomertyEntitiy> MergeProfiles(List<DXFProfile> profiles) {
             return profiles.OrderBy(p => FromTip(p.Entities[0].StartPoint)).SelectMany(p => p.Entities).ToList();
