@@ -27,10 +27,23 @@ namespace GalviDex.Base
             return new T { WTDP = WTDP }.GetSelectAllQuery();
         }
 
+        /// <summary>
+        /// The @ parameters that GetQuery's SQL names, and their values.
+        /// </summary>
+        protected virtual string[] QueryParameterNames
+        {
+            get { return null; }
+        }
+
+        protected virtual object[] QueryParameterValues
+        {
+            get { return null; }
+        }
+
         public void Load()
         {
             Clear();
-            using (WTDataSet ds = WTDP.OpenDataset(GetQuery()))
+            using (WTDataSet ds = WTDP.OpenDataset(GetQuery(), QueryParameterNames, QueryParameterValues))
                 foreach (DataRow dr in ds.GetRows())
                 {
                     T item = new T { WTDP = WTDP };

@@ -33,7 +33,17 @@ namespace GalviDex.Platform.WTEntities
 
         protected override string GetQuery()
         {
-            return string.Format("SELECT * FROM {0} WHERE {1}={2} ORDER BY Nr;", ItemTableName, ParentFieldName, ParentId);
+            return string.Format("SELECT * FROM {0} WHERE {1}=@ParentId ORDER BY Nr;", ItemTableName, ParentFieldName);
+        }
+
+        protected override string[] QueryParameterNames
+        {
+            get { return new[] { "@ParentId" }; }
+        }
+
+        protected override object[] QueryParameterValues
+        {
+            get { return new object[] { ParentId }; }
         }
 
         public void Load(int parentId)
