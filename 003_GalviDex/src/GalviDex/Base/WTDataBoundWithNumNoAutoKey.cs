@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace GalviDex.Base
 {
@@ -19,9 +20,8 @@ namespace GalviDex.Base
 
         public override int DBInsert()
         {
-            foreach (WTDataBoundField key in DBMeta.KeyFields)
-                if (Convert.ToInt64(key.GetValue(this)) == 0)
-                    SetKeyValue(GetLastKey() + 1);
+            if (Convert.ToInt64(DBMeta.KeyFields.Single().GetValue(this)) == 0)
+                SetKeyValue(GetLastKey() + 1);
             return base.DBInsert();
         }
     }
