@@ -58,3 +58,29 @@ CREATE TABLE CutData10 (Nr INT NOT NULL AUTO_INCREMENT PRIMARY KEY, ToolNr INT, 
 INSERT INTO DBVersion (Version) VALUES ('10.0');
 INSERT INTO Sites (Nr, Name) VALUES (1, 'Main site');
 INSERT INTO RCStates (ID, Name) VALUES (1, 'Edit'), (2, 'Released');
+
+-- Users, roles and rights of the roles administration. A user's PHash is the hash of its number
+-- and password (AppUser.CreatePasswordHash); the links of a deleted user or role go with it.
+CREATE TABLE AppUsers (AppUserId INT NOT NULL AUTO_INCREMENT PRIMARY KEY, Name VARCHAR(255) NOT NULL UNIQUE, PHash VARCHAR(64));
+
+CREATE TABLE AppUserRoles (UserRoleId INT NOT NULL AUTO_INCREMENT PRIMARY KEY, UserRole VARCHAR(255) NOT NULL UNIQUE);
+
+CREATE TABLE AppUserRoleLinks (
+  AppUserId INT NOT NULL, UserRoleId INT NOT NULL, PRIMARY KEY (AppUserId, UserRoleId),
+  FOREIGN KEY (AppUserId) REFERENCES AppUsers (AppUserId) ON DELETE CASCADE,
+  FOREIGN KEY (UserRoleId) REFERENCES AppUserRoles (UserRoleId) ON DELETE CASCADE);
+
+-- A right's Name is the name of its property in the role-rights model.
+CREATE TABLE AppRights (AppRightId INT NOT NULL AUTO_INCREMENT PRIMARY KEY, Name VARCHAR(255) NOT NULL UNIQUE);
+
+CREATE TABLE AppUserRoleRights (
+  UserRoleId INT NOT NULL, AppRightId INT NOT NULL, PRIMARY KEY (UserRoleId, AppRightId),
+  FOREIGN KEY (UserRoleId) REFERENCES AppUserRoles (UserRoleId) ON DELETE CASCADE,
+  FOREIGN KEY (AppRightId) REFERENCES AppRights (AppRightId) ON DELETE CASCADE);
+
+-- The role Admins and its user Admin (empty password), which the screens refuse to delete.
+INSERT INTO AppUserRoles (UserRoleId, UserRole) VALUES (1, 'Admins');
+INSERT INTO AppUsers (AppUserId, Name, PHash) VALUES (1, 'Admin', '4355a46b19d348dc2f57c046f8ef63d4538ebb936000f3c9ee954a27460dd865');
+INSERT INTO AppUserRoleLinks (AppUserId, UserRoleId) VALUES (1, 1);
+INSERT INTO AppRights (AppRightId, Name) VALUES (1, 'Administration');
+INSERT INTO AppUserRoleRights (UserRoleId, AppRightId) VALUES (1, 1);

@@ -17,5 +17,11 @@ namespace GalviDex.Base
         /// </summary>
         public long? ActiveToolNr { get; set; }
         public int? ActivePartID { get; set; }
+
+        /// <summary>
+        /// Whether the last user added could not log in with a password; the add-user dialog
+        /// starts with it.
+        /// </summary>
+        public bool UserAddNoLogin { get; set; }
     }
 }

@@ -14,20 +14,15 @@ namespace GalviDex.Platform.Business
             // tolerate concurrent calls.
             Bind<IUserService>().To<UserFacade>().InSingletonScope();
             Bind<IRoleService>().To<RoleFacade>().InSingletonScope();
-            Bind<IAccountService>().To<AccountFacade>().InSingletonScope();
-            Bind<ISentinelServerService>().To<SentinelServerFacade>().InSingletonScope();
-            Bind<IRCSettingsService>().To<RCSettingsFacade>().InSingletonScope();
-            Bind<ILicenseService>().To<LicenseFacade>().InSingletonScope();
-            Bind<IExpertService>().To<ExpertFacade>().InSingletonScope();
 
             // Profiles are added to AutoMapper's static Mapper, so they apply process-wide rather
-            // than through the Ninject kernel.
-            Mapper.AddProfile<RoleMapping>();
-            Mapper.AddProfile<UserMapping>();
-            Mapper.AddProfile<AccountMapping>();
-            Mapper.AddProfile<ActionPartMapping>();
-            Mapper.AddProfile<DataRowMapping>();
-            Mapper.AddProfile<ActionMapping>();
+            // than through the Ninject kernel; the static Mapper is initialized once per process.
+            Mapper.Initialize(cfg =>
+            {
+            cfg.AddProfile<RoleMapping>();
+            cfg.AddProfile<UserMapping>();
+            cfg.AddProfile<DataRowMapping>();
+            });
         }
     }
 }

@@ -1,5 +1,4 @@
 using GalviDex.Base;
-using GalviDex.Platform.Resources;
 
 namespace GalviDex.Platform.Business.BusinessFacade
 {

@@ -12,12 +12,12 @@ namespace GalviDex.Platform.Business.Mappings
     /// </summary>
     public class DataRowMapping : Profile
     {
-        protected override void Configure()
+        public DataRowMapping()
         {
             // Column 0 must hold an integer and column 7 a date string that DateTime.Parse accepts
             // under the current culture. A DBNull or bad value throws during mapping. The other
             // columns are copied as text, and DBNull becomes an empty string.
-            Mapper.CreateMap<DataRow, AccountStatementItemModel>()
+            CreateMap<DataRow, AccountStatementItemModel>()
                 .ForMember(o => o.ActionsNo, y => y.MapFrom(source => Convert.ToInt32(source[0].ToString())))
                 .ForMember(o => o.Amount, y => y.MapFrom(source => source[1].ToString()))
                 .ForMember(o => o.ItemNo, y => y.MapFrom(source => source[2].ToString()))

@@ -6,9 +6,9 @@ namespace GalviDex.Platform.Business.Mappings
 {
     public class RoleMapping : Profile
     {
-        protected override void Configure()
+        public RoleMapping()
         {
-            Mapper.CreateMap<AppUserRole, RoleItemModel>()
+            CreateMap<AppUserRole, RoleItemModel>()
             .ForMember(
                     x => x.UserRole,
                     y => y.MapFrom(source => source.UserRole))

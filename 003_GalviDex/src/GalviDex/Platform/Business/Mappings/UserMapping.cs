@@ -6,9 +6,9 @@ namespace GalviDex.Platform.Business.Mappings
 {
     public class UserMapping : Profile
     {
-        protected override void Configure()
+        public UserMapping()
         {
-            Mapper.CreateMap<AppUser, UserToRoleItemModel>()
+            CreateMap<AppUser, UserToRoleItemModel>()
             .ForMember(
                     x => x.NameWithSign,
                     y => y.MapFrom(source => source.NameWithSign))
@@ -19,7 +19,7 @@ namespace GalviDex.Platform.Business.Mappings
                     x => x.AppUserId,
                     y => y.MapFrom(source => source.AppUserId));
 
-            Mapper.CreateMap<AppUser, UserItemModel>()
+            CreateMap<AppUser, UserItemModel>()
                 .ForMember(
                     x => x.NameWithSign,
                     y => y.MapFrom(source => source.NameWithSign))

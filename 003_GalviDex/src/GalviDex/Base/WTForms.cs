@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+
+namespace GalviDex.Base
+{
+    /// <summary>
+    /// Message boxes and model binding for the forms.
+    /// </summary>
+    public static class WTForms
+    {
+        public static DialogResult ShowMessageBox(string text)
+        {
+            return MessageBox.Show(text);
+        }
+
+        /// <summary>
+        /// Binds each control to its model property: a check box by Checked, any other control by
+        /// Text; the model takes each change at once. Earlier bindings of the controls go.
+        /// </summary>
+        public static void BindControls(object model, BindingFormat[] formats)
+        {
+            foreach (BindingFormat format in formats)
+                foreach (Control control in format.Controls)
+                {
+                    string property = control is CheckBox ? "Checked" : "Text";
+                    if (control.DataBindings[property] != null)
+                        control.DataBindings.Remove(control.DataBindings[property]);
+                    control.DataBindings.Add(new Binding(property, model, format.PropertyName, false, DataSourceUpdateMode.OnPropertyChanged));
+                }
+        }
+    }
+}

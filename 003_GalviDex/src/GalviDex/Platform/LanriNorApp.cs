@@ -1,0 +1,20 @@
+using GalviDex.Platform.Business;
+using Ninject;
+using Ninject.Parameters;
+
+namespace GalviDex.Platform
+{
+    /// <summary>
+    /// Makes the facades and forms, with what their constructors take, from one Ninject kernel
+    /// over BusinessModule.
+    /// </summary>
+    public static class LanriNorApp
+    {
+        private static readonly IKernel kernel = new StandardKernel(new BusinessModule());
+
+        public static T GetInstance<T>(params IParameter[] parameters)
+        {
+            return kernel.Get<T>(parameters);
+        }
+    }
+}
