@@ -84,6 +84,8 @@ namespace GalviDex.Platform
             // frmAddUser
             // 
             this.AcceptButton = this.btnOK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(274, 169);
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblName, this.txtName, this.chkNoLogin, this.lblNewPwd,

@@ -35,10 +35,13 @@ namespace GalviDex.Platform.Controls
         }
 
         /// <summary>
-        /// Binds on load, not in the constructor: a derived dialog makes its own controls after it.
+        /// Binds and scales to the font on load, not in the constructor: a derived dialog makes and
+        /// places its own controls after it.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            AutoScaleDimensions = new SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
             DataBinding();
             base.OnLoad(e);
         }
