@@ -19,9 +19,9 @@ namespace GalviDex.Platform.Business
             // than through the Ninject kernel; the static Mapper is initialized once per process.
             Mapper.Initialize(cfg =>
             {
-            cfg.AddProfile<RoleMapping>();
-            cfg.AddProfile<UserMapping>();
-            cfg.AddProfile<DataRowMapping>();
+                cfg.AddProfile<RoleMapping>();
+                cfg.AddProfile<UserMapping>();
+                cfg.AddProfile<DataRowMapping>();
             });
         }
     }
