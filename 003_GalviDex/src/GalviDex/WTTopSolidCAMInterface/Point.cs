@@ -1,6 +1,6 @@
 using GalviDex.ShapeLibrary;
 
-namespace GalviDex.WTTopSolidCAMInterface
+namespace GalviDex.ShapeLibrary.Library.Vertexes
 {
     /// <summary>
     /// Point in space with the radius of the tracking corner.

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Media.Media3D;
 using GalviDex.ShapeLibrary;
 
-namespace GalviDex.WTTopSolidCAMInterface
+namespace GalviDex.ShapeLibrary.Library.Vertexes
 {
     public static class PointExtension
     {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using GalviDex.ShapeLibrary.Library.Vertexes;
 
-namespace GalviDex.WTTopSolidCAMInterface
+namespace GalviDex.ShapeLibrary.Library.Vertexes
 {
     public class Segment
     {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using TopSolid.Kernel.DB.Documents.Units;
-using TopSolid.Kernel.Exceptions;
 
-namespace GalviDex.WTTopSolidCAMInterface
+namespace GalviDex.ShapeLibrary.Library.Vertexes
 {
     public class InsertData
     {
