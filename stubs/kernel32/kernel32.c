@@ -1,7 +1,8 @@
-/* Stand-in for the Windows kernel32 library, which Mono does not have: the INI file reading that
- * the programs call through [DllImport("kernel32")]. Built with gcc as libkernel32.so by
+/* Stand-in for the Windows kernel32 library, which Mono does not have: the INI file reading and
+ * writing that the programs call through [DllImport("kernel32")]. Built with gcc as libkernel32.so by
  * kernel32.targets and mapped to "kernel32" by a <dllmap> in the program's .config. */
 #include <ctype.h>
+#include <stdlib.h>
 #include <stdio.h>
 #include <string.h>
 #include <strings.h>
@@ -67,4 +68,67 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
     if (file)
         fclose(file);
     return length;
+}
+
+/* Sets key in [section] of the file to value: the key's line is replaced, else the key is added at
+ * the end of the section, else the section is added at the end of the file (which is created when
+ * missing). Returns 1, or 0 when the file cannot be written. */
+int WritePrivateProfileString(const char *section, const char *key, const char *value, const char *filePath)
+{
+    char path[4096], line[4096], copy[4096], *text, *end, *old = NULL;
+    int inSection = 0, done = 0;
+    size_t size = 0;
+    FILE *file;
+
+    snprintf(path, sizeof path, "%s", filePath);
+    for (text = path; *text; text++)
+        if (*text == '\\')
+            *text = '/';
+    file = fopen(path, "r");
+    if (file)
+    {
+        FILE *memory = open_memstream(&old, &size);
+        while (fgets(line, sizeof line, file))
+            fputs(line, memory);
+        fclose(memory);
+        fclose(file);
+    }
+    file = fopen(path, "w");
+    if (!file)
+    {
+        free(old);
+        return 0;
+    }
+    for (text = old; text && *text; text = end)
+    {
+        end = strchr(text, '\n');
+        end = end ? end + 1 : text + strlen(text);
+        snprintf(copy, sizeof copy, "%.*s", (int)(end - text), text);
+        char *trimmed = trim(copy), *equals = strchr(trimmed, '=');
+        if (*trimmed == '[')
+        {
+            if (inSection && !done)
+                fprintf(file, "%s=%s\n", key, value), done = 1;
+            equals = strchr(trimmed, ']');
+            if (equals)
+                *equals = '\0';
+            inSection = strcasecmp(trim(trimmed + 1), section) == 0;
+        }
+        else if (inSection && !done && equals)
+        {
+            *equals = '\0';
+            if (strcasecmp(trim(trimmed), key) == 0)
+            {
+                fprintf(file, "%s=%s\n", key, value);
+                done = 1;
+                continue;
+            }
+        }
+        fprintf(file, "%.*s%s", (int)(end - text), text, end[-1] == '\n' ? "" : "\n");
+    }
+    if (!done)
+        fprintf(file, inSection ? "%s=%s\n" : "[%s]\n%s=%s\n", inSection ? key : section, inSection ? value : key, value);
+    fclose(file);
+    free(old);
+    return 1;
 }

@@ -40,13 +40,18 @@ namespace GalviDex.Base
             get { return null; }
         }
 
+        public virtual T GetItemInstance()
+        {
+            return new T { WTDP = WTDP };
+        }
+
         public void Load()
         {
             Clear();
             using (WTDataSet ds = WTDP.OpenDataset(GetQuery(), QueryParameterNames, QueryParameterValues))
                 foreach (DataRow dr in ds.GetRows())
                 {
-                    T item = new T { WTDP = WTDP };
+                    T item = GetItemInstance();
                     item.FillDataFromSource(dr);
                     item.Changed = false;
                     Add(item);

@@ -1,5 +1,6 @@
 using System;
 using TopSolid.Kernel.Automating;
+using TopSolidCAM = GalviDex.WTTopSolidCAMInterface.TopSolidCAM;
 
 namespace GalviDex.WTCAMInterface
 {
@@ -19,11 +20,11 @@ namespace GalviDex.WTCAMInterface
         public abstract ElementId CreateObject(DocumentId docId);
     }
 
-    public class TopSolidPoint : TopSolidComplexType
+    public class TopSolidYOffsetPoint : TopSolidComplexType
     {
         double Y;
 
-        public TopSolidPoint(double y)
+        public TopSolidYOffsetPoint(double y)
         {
             this.Y = y;
         }
@@ -40,13 +41,13 @@ namespace GalviDex.WTCAMInterface
         }
     }
 
-    public class TopSolidPlane : TopSolidComplexType
+    public class TopSolidYOffsetPlane : TopSolidComplexType
     {
         double Y;
 
-        public TopSolidPlane() { }
+        public TopSolidYOffsetPlane() { }
 
-        public TopSolidPlane(string name, double y)
+        public TopSolidYOffsetPlane(string name, double y)
         {
             Name = name;
             Y = y;
@@ -99,6 +100,8 @@ namespace GalviDex.WTCAMInterface
         {
             Y = y;
         }
+
+        public TopSolidFrameDefined(Point3D origin) : this(origin.Y) { }
 
         public override ElementId CreateObject(DocumentId docId)
         {
@@ -369,6 +372,15 @@ namespace GalviDex.WTCAMInterface
             this.PublishingDefinition = publishingDefinition;
         }
 
+        public TopSolidPublishingAxis() { }
+
+        public override TopSolidPublishing GetInstObj(string publishingName, object publishingDefinition)
+        {
+            if (publishingDefinition is TopSolidComplexType)
+                return new TopSolidPublishingAxis(publishingName, ((TopSolidComplexType)publishingDefinition).ElementId);
+            return new TopSolidPublishingAxis(publishingName, (ElementId)publishingDefinition);
+        }
+
         public override void SetPublishingDefinition(ElementId eltId)
         {
             TopSolidHost.Geometries3D.SetAxisPublishingDefinition(eltId, new SmartAxis3D(this.PublishingDefinition, false));
@@ -412,6 +424,143 @@ namespace GalviDex.WTCAMInterface
             }
 
             TopSolidHost.Geometries3D.SetPointPublishingDefinition(eltId, new SmartPoint3D(this.PublishingDefinition));
+        }
+    }
+
+    /// <summary>
+    /// A point given in the document's units (metres).
+    /// </summary>
+    public class TopSolidPoint : TopSolidComplexType
+    {
+        Point3D Point;
+
+        public TopSolidPoint(Point3D point)
+        {
+            Point = point;
+        }
+
+        public override ElementId CreateObject(DocumentId docId)
+        {
+            ElementId = TopSolidHost.Geometries3D.CreatePoint(docId, Point);
+            return ElementId;
+        }
+    }
+
+    /// <summary>
+    /// A plane given in the document's units (metres).
+    /// </summary>
+    public class TopSolidPlane : TopSolidComplexType
+    {
+        Plane3D Plane;
+
+        public TopSolidPlane(Plane3D plane)
+        {
+            Plane = plane;
+        }
+
+        public override ElementId CreateObject(DocumentId docId)
+        {
+            ElementId = TopSolidHost.Geometries3D.CreatePlane(docId, Plane);
+            return ElementId;
+        }
+    }
+
+    /// <summary>
+    /// An axis given in the document's units (metres).
+    /// </summary>
+    public class TopSolidAxis3D : TopSolidComplexType
+    {
+        Axis3D Axis;
+
+        public TopSolidAxis3D(Axis3D axis)
+        {
+            Axis = axis;
+        }
+
+        public override ElementId CreateObject(DocumentId docId)
+        {
+            ElementId = TopSolidHost.Geometries3D.CreateAxis(docId, Axis);
+            return ElementId;
+        }
+    }
+
+    /// <summary>
+    /// The cutting edge origin of a tool whose cutter is the revolved shape: a frame of its own in
+    /// the cutter document, at the absolute frame's place.
+    /// </summary>
+    public class TopSolidShapeCutterFrame : TopSolidFrameDefined
+    {
+        public TopSolidShapeCutterFrame() : base(0) { }
+    }
+
+    public class TopSolidPublishingShape : TopSolidPublishing
+    {
+        ElementId PublishingDefinition;
+
+        public TopSolidPublishingShape(string publishingName, ElementId publishingDefinition)
+        {
+            this.PublishingName = publishingName;
+            this.PublishingDefinition = publishingDefinition;
+        }
+
+        public override void SetPublishingDefinition(ElementId eltId)
+        {
+            TopSolidHost.Shapes.SetShapePublishingDefinition(eltId, new SmartShape(this.PublishingDefinition));
+        }
+    }
+
+    /// <summary>
+    /// A value of one of the host's enumerations.
+    /// </summary>
+    public abstract class TopSolidEnumeration
+    {
+        public abstract int Value { get; }
+    }
+
+    public enum TopSolidCuttingToolMaterialCategory
+    {
+        Unclassified = -1
+    }
+
+    public class CuttingToolMaterialCategoryEnum : TopSolidEnumeration
+    {
+        TopSolidCuttingToolMaterialCategory Category;
+
+        public CuttingToolMaterialCategoryEnum(TopSolidCuttingToolMaterialCategory category)
+        {
+            Category = category;
+        }
+
+        public override int Value
+        {
+            get { return (int)Category; }
+        }
+    }
+
+    public class TopSolidPublishingEnumeration : TopSolidPublishing
+    {
+        int PublishingDefinition;
+
+        public TopSolidPublishingEnumeration(string publishingName, int publishingDefinition)
+        {
+            this.PublishingName = publishingName;
+            this.PublishingDefinition = publishingDefinition;
+        }
+
+        public TopSolidPublishingEnumeration() { }
+
+        public override TopSolidPublishing GetInstObj(string publishingName, object publishingDefinition)
+        {
+            return new TopSolidPublishingEnumeration(publishingName, ((TopSolidEnumeration)publishingDefinition).Value);
+        }
+
+        /// <summary>
+        /// The publishing's enumeration (its Guid) is the one the function defines it with.
+        /// </summary>
+        public override void SetPublishingDefinition(ElementId eltId)
+        {
+            Guid enumeration = TopSolidHost.Parameters.GetEnumerationPublishingDefinition(eltId).EnumGuid;
+            TopSolidHost.Parameters.SetEnumerationPublishingDefinition(eltId, new SmartEnumeration(enumeration, this.PublishingDefinition));
         }
     }
 }

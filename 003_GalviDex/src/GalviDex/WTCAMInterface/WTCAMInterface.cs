@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using GalviDex.Base;
 using GalviDex.WTCAMInterface.Configuration;
 
 namespace GalviDex.WTCAMInterface
@@ -20,7 +21,7 @@ namespace GalviDex.WTCAMInterface
             try
             {
                 // Created before either branch, so both the dialog and the export can use it.
-                dataGenerator = new DataGenerator();
+                dataGenerator = new GalviDex.WTTopSolidCAMInterface.DataGenerator();
                 // Only the first argument is checked, case-insensitively and as a substring, so
                 // any argument containing "/config" selects the dialog.
                 if (cmdLine.Length > 0 && cmdLine[0].ToLower().Contains("/config"))

@@ -1,6 +1,6 @@
 using System.Resources;
 using System.Runtime.Remoting;
-using GalviDex.WTTopSolidCAMInterface;
+using GalviDex.WTCAMInterface;
 
 namespace GalviDex.WTTopSolidCAMInterface
 {

@@ -46,7 +46,7 @@ namespace GalviDex.WTTopSolidCAMInterface
             locationFrame.ZDirection = rotY180 ? -Direction3D.DZ : Direction3D.DZ;
             locationFrame.XDirection = rotY180 ? -xDir : xDir;
             // Y is derived as X cross Z so the frame stays orthonormal after a flip.
-            locationFrame.YDirection = locationFrame.XDirection ^ locationFrame.ZDirection;
+            locationFrame.YDirection = (Direction3D)(locationFrame.XDirection ^ locationFrame.ZDirection);
             locationFrame.Origin = new Point3D(or.X, or.Y, rotY180 ? -ToolData.PartCut.NeckDia / 1000 : 0);
 
             return locationFrame;
@@ -171,16 +171,16 @@ namespace GalviDex.WTTopSolidCAMInterface
             if (HandOfTool == Sense.Left)
             {
                 Vector2D xv = mainTP.Start | mainTP.AdjacentBefore;
-                xDir = new Vector3D(xv.X, xv.Y, 0);
+                xDir = (Direction3D)new Vector3D(xv.X, xv.Y, 0);
                 Vector2D zv = mainTP.End | mainTP.AdjacentAfter;
-                zDir = new Vector3D(zv.X, zv.Y, 0);
+                zDir = (Direction3D)new Vector3D(zv.X, zv.Y, 0);
             }
             else if (HandOfTool == Sense.Right)
             {
                 Vector2D zv = mainTP.Start | mainTP.AdjacentBefore;
-                zDir = new Vector3D(zv.X, zv.Y, 0);
+                zDir = (Direction3D)new Vector3D(zv.X, zv.Y, 0);
                 Vector2D xv = mainTP.End | mainTP.AdjacentAfter;
-                xDir = new Vector3D(xv.X, xv.Y, 0);
+                xDir = (Direction3D)new Vector3D(xv.X, xv.Y, 0);
             }
 
             // Uses the same Z correction as the frame, so it relies on rotY180 from the last
@@ -527,30 +527,30 @@ namespace GalviDex.WTTopSolidCAMInterface
                 if (HandOfTool == Sense.Left)
                 {
                     Vector2D xv = mainTP.Start | mainTP.AdjacentBefore;
-                    xDir = new Vector3D(xv.X, xv.Y, 0);
+                    xDir = (Direction3D)new Vector3D(xv.X, xv.Y, 0);
                     Vector2D zv = mainTP.End | mainTP.AdjacentAfter;
-                    zDir = new Vector3D(zv.X, zv.Y, 0);
+                    zDir = (Direction3D)new Vector3D(zv.X, zv.Y, 0);
                 }
                 else if (HandOfTool == Sense.Right)
                 {
                     Vector2D zv = mainTP.Start | mainTP.AdjacentBefore;
-                    zDir = new Vector3D(zv.X, zv.Y, 0);
+                    zDir = (Direction3D)new Vector3D(zv.X, zv.Y, 0);
                     Vector2D xv = mainTP.End | mainTP.AdjacentAfter;
-                    xDir = new Vector3D(xv.X, xv.Y, 0);
+                    xDir = (Direction3D)new Vector3D(xv.X, xv.Y, 0);
                 }
                 else if (isNeutral)
                 {
                     Vector2D z = Vector2D.VY;
-                    zDir = new Vector3D(z.X, z.Y, 0);
+                    zDir = (Direction3D)new Vector3D(z.X, z.Y, 0);
                     Vector2D x = Vector2D.VY;
-                    xDir = new Vector3D(x.X, x.Y, 0);
+                    xDir = (Direction3D)new Vector3D(x.X, x.Y, 0);
                 }
                 else
                 {
                     Vector2D zv = mainTP.Start | mainTP.AdjacentBefore;
-                    zDir = new Vector3D(zv.X, zv.Y, 0);
+                    zDir = (Direction3D)new Vector3D(zv.X, zv.Y, 0);
                     Vector2D xv = mainTP.End | mainTP.AdjacentAfter;
-                    xDir = new Vector3D(xv.X, xv.Y, 0);
+                    xDir = (Direction3D)new Vector3D(xv.X, xv.Y, 0);
                 }
             }
 
@@ -584,7 +584,7 @@ namespace GalviDex.WTTopSolidCAMInterface
             Frame3D frame = new();
             frame.ZDirection = Direction3D.DZ;
             frame.XDirection = xDirection;
-            frame.YDirection = frame.XDirection ^ frame.ZDirection;
+            frame.YDirection = (Direction3D)(frame.XDirection ^ frame.ZDirection);
             frame.Origin = origin;
 
             return frame;

@@ -5,12 +5,11 @@ using GalviDex.Base;
 using System.Windows.Forms;
 using GalviDex.ShapeLibrary;
 using System.Reflection;
-using DataGenerator;
+using static GalviDex.WTTopSolidCAMInterface.DataGenerator;
 using System.Globalization;
 using TopSolid.Kernel.Automating;
 using TopSolid.Cad.Design.Automating;
 using TopSolid.Cad.Drafting.Automating;
-using UiTopSolidInterface;
 using System.ServiceModel;
 using System.Diagnostics;
 using Media3D = System.Windows.Media.Media3D;
@@ -32,8 +31,15 @@ namespace GalviDex.WTTopSolidCAMInterface
             TopSolid.Kernel.Automating.TopSolidHost.Disconnect();
         }
 
+        /// <summary>
+        /// With HostAddress (and HostPort) in the configuration file the host is reached there, else
+        /// on this machine.
+        /// </summary>
         public void Connect()
         {
+            string hostAddress = WTCAMIO.GetConfigValue("HostAddress");
+            if (hostAddress.Length > 0)
+                TopSolidHost.DefineConnection(hostAddress, int.Parse(WTCAMIO.GetConfigValue("HostPort"), CultureInfo.InvariantCulture), null, 0);
             TopSolidHost.Connect();
             TopSolidDesignHost.Connect();
         }
@@ -1329,13 +1335,6 @@ namespace GalviDex.WTTopSolidCAMInterface
             }
         }
 
-        public enum Sense
-        {
-            Right,
-            Left,
-            Neutral
-        }
-
         public abstract class TopSolidGeom
         {
             protected TopSolidGeom(GEOEntity g)
@@ -1389,5 +1388,15 @@ namespace GalviDex.WTTopSolidCAMInterface
                 return TopSolidHost.Sketches2D.CreateArcSegment(StartVertex, EndVertex, center, angle2Use);
             }
         }
+    }
+
+    /// <summary>
+    /// The hand of a tool as the data codes it (Part.Sense): 1 neutral, 2 right, 3 left.
+    /// </summary>
+    public enum Sense
+    {
+        Right = 2,
+        Left = 3,
+        Neutral = 1
     }
 }

@@ -2,6 +2,10 @@ using System.Collections.Generic;
 using System.Windows.Media.Media3D;
 using TopSolid.Kernel.Automating;
 using GalviDex.WTCAMInterface;
+using GalviDex.ShapeLibrary.Library.Vertexes;
+using Transform3D = TopSolid.Kernel.Automating.Transform3D;
+using Vector3D = System.Windows.Media.Media3D.Vector3D;
+using Point3D = System.Windows.Media.Media3D.Point3D;
 namespace GalviDex.WTTopSolidCAMInterface
 {
   public abstract class TopSolidInsert
@@ -106,20 +110,20 @@ namespace GalviDex.WTTopSolidCAMInterface
       // Rows and columns are swapped because Matrix3D stores translation in the last row, while
       // this Transform3D takes tx, ty and tz in the last column.
       return new Transform3D(
-        m11: Matrix.M11, m12: Matrix.M21, m13: Matrix.M31, tx: Matrix.OffsetX,
-        m21: Matrix.M12, m22: Matrix.M22, m23: Matrix.M32, ty: Matrix.OffsetY,
-        m31: Matrix.M13, m32: Matrix.M23, m33: Matrix.M33, tz: Matrix.OffsetZ,
-        m41: 0, m42: 0, m43: 0, m44: 1);
+        Matrix.M11, Matrix.M21, Matrix.M31, Matrix.OffsetX,
+        Matrix.M12, Matrix.M22, Matrix.M32, Matrix.OffsetY,
+        Matrix.M13, Matrix.M23, Matrix.M33, Matrix.OffsetZ,
+        0, 0, 0, 1);
     }
     /// <summary> Converts <paramref name="Matrix"/> in a <see cref="Transform3D"/>.</summary>
     /// <returns><see cref="Transform3D"/></returns>
     public static Transform3D ToTopSolidTransformation(Matrix3D Matrix)
     {
       return new Transform3D(
-        m11: Matrix.M11, m12: Matrix.M21, m13: Matrix.M31, tx: Matrix.OffsetX,
-        m21: Matrix.M12, m22: Matrix.M22, m23: Matrix.M32, ty: Matrix.OffsetY,
-        m31: Matrix.M13, m32: Matrix.M23, m33: Matrix.M33, tz: Matrix.OffsetZ, 
-        m41: 0,          m42: 0,          m43: 0,          m44: 1);
+        Matrix.M11, Matrix.M21, Matrix.M31, Matrix.OffsetX,
+        Matrix.M12, Matrix.M22, Matrix.M32, Matrix.OffsetY,
+        Matrix.M13, Matrix.M23, Matrix.M33, Matrix.OffsetZ,
+        0, 0, 0, 1);
     }
     /// <summary>SubMask values with a cutting tip angled at 90deg.</summary>
     public static List<int> SKJMasksWith90DegAngeledCuttingTip

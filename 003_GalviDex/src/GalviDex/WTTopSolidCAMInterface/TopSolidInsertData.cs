@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using TopSolid.Kernel.Automating;
+using GalviDex.ShapeLibrary.Library.Vertexes;
 using GalviDex.WTCAMInterface;
 namespace GalviDex.WTTopSolidCAMInterface
 {

@@ -1,4 +1,6 @@
 using TopSolid.Kernel.Automating;
+using GalviDex.ShapeLibrary.Library.Vertexes;
+using Point2D = TopSolid.Kernel.Automating.Point2D;
 namespace GalviDex.WTTopSolidCAMInterface
 {
   /// <summary> Implements class of <see cref="TopSolidSegmentGeometry"/>.

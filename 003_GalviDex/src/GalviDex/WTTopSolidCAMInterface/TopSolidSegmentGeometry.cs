@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using TopSolid.Kernel.Automating;
+using GalviDex.ShapeLibrary.Library.Vertexes;
+using Point2D = TopSolid.Kernel.Automating.Point2D;
 namespace GalviDex.WTTopSolidCAMInterface
 {
   public abstract class TopSolidSegmentGeometry : ITopSolidSegment

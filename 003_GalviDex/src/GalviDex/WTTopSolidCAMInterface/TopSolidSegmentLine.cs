@@ -1,4 +1,5 @@
 using TopSolid.Kernel.Automating;
+using GalviDex.ShapeLibrary.Library.Vertexes;
 
 namespace GalviDex.WTTopSolidCAMInterface
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using TopSolid.Cad.Design.Automating;
 using TopSolid.Kernel.Automating;
+using GalviDex.ShapeLibrary.Library.Vertexes;
 using GalviDex.WTCAMInterface;
 using GalviDex.Base;
 
