@@ -12,6 +12,10 @@ namespace StandInHost
 	{
 		int Version { [OperationContract] get; }
 		int ProcessId { [OperationContract] get; }
+		[OperationContract]
+		bool StartModification(string inUndoSequenceName, bool inIsUndoSequenceGhost);
+		[OperationContract]
+		void EndModification(bool inIsOk, bool inUpdates);
 	}
 
 	[ServiceContract(Name = "IDocuments", Namespace = "http://tempuri.org/")]
@@ -22,6 +26,16 @@ namespace StandInHost
 		PdmObjectId GetPdmObject(DocumentId inDocumentId);
 		[OperationContract]
 		string GetName(DocumentId inDocumentId);
+		[OperationContract]
+		DocumentId GetDocument(PdmObjectId inPdmObjectId);
+		[OperationContract]
+		void Open(ref DocumentId ioDocumentId);
+		[OperationContract]
+		void EnsureIsDirty(ref DocumentId ioDocumentId);
+		[OperationContract]
+		void Save(DocumentId inDocumentId);
+		[OperationContract]
+		void Close(DocumentId inDocumentId, bool inAsksUser, bool inSaves);
 	}
 
 	[ServiceContract(Name = "IPdm", Namespace = "http://tempuri.org/")]
@@ -29,6 +43,72 @@ namespace StandInHost
 	{
 		[OperationContract]
 		PdmObjectType GetType(PdmObjectId inObjectId, out string outExtension);
+		[OperationContract]
+		List<PdmObjectId> GetProjects(bool inGetsWorkingProjects, bool inGetsLibraryProjects);
+		[OperationContract]
+		string GetName(PdmObjectId inObjectId);
+		[OperationContract]
+		void SetName(PdmObjectId inObjectId, string inName);
+		[OperationContract]
+		void GetConstituents(PdmObjectId inObjectId, out List<PdmObjectId> outFolderIds, out List<PdmObjectId> outDocumentObjectIds);
+		[OperationContract]
+		PdmObjectId CreateProject(string inProjectName, bool inIsLibrary);
+		[OperationContract]
+		void AddReferencedProjects(PdmObjectId inProjectId, List<PdmObjectId> inReferencedProjectIds);
+		[OperationContract]
+		PdmObjectId CreateFolder(PdmObjectId inObjectId, string inFolderName);
+		[OperationContract]
+		PdmObjectId CreateDocument(PdmObjectId inContainerId, string inExtension, bool inUseDefaultTemplate);
+		[OperationContract]
+		void GetProjectFolderConstituents(PdmProjectFolderId inProjectFolderdId, out List<PdmProjectFolderId> outFolderIds, out List<PdmObjectId> outProjectIds);
+		[OperationContract]
+		string GetProjectFolderName(PdmProjectFolderId inProjectFolderId);
+		[OperationContract]
+		void MoveProjectFolder(PdmProjectFolderId inProjectFolderId, PdmProjectFolderId inDestinationFolderId);
+		[OperationContract]
+		void CheckIn(PdmObjectId inObjectId, bool inRecurses);
+		[OperationContract]
+		void UndoCheckOut(PdmObjectId inObjectId);
+		[OperationContract]
+		List<PdmMajorRevisionId> GetMajorRevisions(PdmObjectId inObjectId);
+		[OperationContract]
+		void SetMajorRevisionLifeCycleMainState(PdmMajorRevisionId inMajorRevisionId, PdmLifeCycleMainState inLifeCycle);
+		[OperationContract]
+		void SetLifeCycleMainState(PdmObjectId inObjectId, PdmLifeCycleMainState inLifeCycle);
+	}
+
+	[ServiceContract(Name = "IParameters", Namespace = "http://tempuri.org/")]
+	public interface IParameters
+	{
+		[OperationContract]
+		ElementId GetDescriptionParameter(DocumentId inDocumentId);
+		[OperationContract]
+		ElementId GetComplementaryPartNumberParameter(DocumentId inDocumentId);
+		[OperationContract]
+		string GetTextValue(ElementId inElementId);
+		[OperationContract]
+		void SetTextValue(ElementId inElementId, string inValue);
+	}
+
+	[ServiceContract(Name = "IGeometries3D", Namespace = "http://tempuri.org/")]
+	public interface IGeometries3D
+	{
+		[OperationContract]
+		ElementId CreateFrame(DocumentId inDocumentId, Frame3D inGeometry);
+	}
+
+	[ServiceContract(Name = "IParts", Namespace = "http://tempuri.org/")]
+	public interface IParts
+	{
+		[OperationContract]
+		bool IsPart(DocumentId inDocumentId);
+	}
+
+	[ServiceContract(Name = "IAssemblies", Namespace = "http://tempuri.org/")]
+	public interface IAssemblies
+	{
+		[OperationContract]
+		bool IsAssembly(DocumentId inDocumentId);
 	}
 
 	[ServiceContract(Name = "IPdmAdmin", Namespace = "http://tempuri.org/")]

@@ -4,6 +4,7 @@
 //   Login=operator           the user logged in to the host
 //   Document=Project-42      the edited document; leave it out when no document is edited
 //   Type=.TopMillTurn        the edited document's extension
+//   Project=Demo             the working project that holds the edited document (none without it)
 //   [Tool]                   one section per tool of the document, with its parameters:
 //   Text ToolDescription=48, 3 flutes carbide
 //   Real $FeedRateTime=13.576
@@ -21,7 +22,26 @@ namespace StandInHost
 		public string Login;
 		public string Document;
 		public string Type;
+		public string Project;
 		public List<List<KeyValuePair<string, SmartObject>>> Tools = new List<List<KeyValuePair<string, SmartObject>>>();
+		/// <summary>The PDM tree by id: projects, their folders and documents; the edited document's id is its name.</summary>
+		public Dictionary<string, PdmItem> Items = new Dictionary<string, PdmItem>();
+
+		/// <summary>A project, folder (no extension) or document, with its text parameters by element id.</summary>
+		public class PdmItem
+		{
+			public string Name, Owner, Extension;
+			public bool IsProject, IsLibrary;
+			public Dictionary<int, string> Texts = new Dictionary<int, string>();
+			public int Elements = 2;
+		}
+
+		public string Add(PdmItem inItem)
+		{
+			string id = "pdm" + (Items.Count + 1);
+			Items.Add(id, inItem);
+			return id;
+		}
 
 		public static DocumentModel Load(string inPath)
 		{
@@ -65,9 +85,14 @@ namespace StandInHost
 					model.Document = value;
 				else if (key == "Type")
 					model.Type = value;
+				else if (key == "Project")
+					model.Project = value;
 				else
 					throw new FormatException(inPath + ": unknown key '" + key + "'.");
 			}
+			string project = model.Project == null ? null : model.Add(new PdmItem { Name = model.Project, IsProject = true });
+			if (model.Document != null)
+				model.Items.Add(model.Document, new PdmItem { Name = model.Document, Owner = project, Extension = model.Type });
 			return model;
 		}
 	}

@@ -10,7 +10,8 @@ namespace StandInHost
 {
 	[ServiceBehavior(InstanceContextMode = InstanceContextMode.Single,
 		ConcurrencyMode = ConcurrencyMode.Multiple, IncludeExceptionDetailInFaults = true)]
-	public class HostService : IApplication, IDocuments, IPdm, IPdmAdmin, ICamDocuments, ICamParameters
+	public class HostService : IApplication, IDocuments, IPdm, IPdmAdmin, ICamDocuments, ICamParameters, IParameters,
+		IGeometries3D, IParts, IAssemblies
 	{
 		private readonly DocumentModel model;
 
@@ -25,9 +26,86 @@ namespace StandInHost
 
 		public DocumentId EditedDocument => new DocumentId(model.Document);
 
-		public PdmObjectId GetPdmObject(DocumentId inDocumentId) => new PdmObjectId(Document(inDocumentId));
+		public PdmObjectId GetPdmObject(DocumentId inDocumentId) => new PdmObjectId(Id(inDocumentId.PdmDocumentId));
 
-		public string GetName(DocumentId inDocumentId) => Document(inDocumentId);
+		public string GetName(DocumentId inDocumentId) => Item(inDocumentId.PdmDocumentId).Name;
+
+		public bool StartModification(string inUndoSequenceName, bool inIsUndoSequenceGhost) => true;
+
+		public void EndModification(bool inIsOk, bool inUpdates) { }
+
+		public DocumentId GetDocument(PdmObjectId inPdmObjectId) => new DocumentId(Id(inPdmObjectId.Id));
+
+		public void Open(ref DocumentId ioDocumentId) => Item(ioDocumentId.PdmDocumentId);
+
+		public void EnsureIsDirty(ref DocumentId ioDocumentId) => Item(ioDocumentId.PdmDocumentId);
+
+		public void Save(DocumentId inDocumentId) => Item(inDocumentId.PdmDocumentId);
+
+		public void Close(DocumentId inDocumentId, bool inAsksUser, bool inSaves) => Item(inDocumentId.PdmDocumentId);
+
+		public List<PdmObjectId> GetProjects(bool inGetsWorkingProjects, bool inGetsLibraryProjects) =>
+			model.Items.Where(item => item.Value.IsProject && (item.Value.IsLibrary ? inGetsLibraryProjects : inGetsWorkingProjects))
+				.Select(item => new PdmObjectId(item.Key)).ToList();
+
+		public string GetName(PdmObjectId inObjectId) => Item(inObjectId.Id).Name;
+
+		public void SetName(PdmObjectId inObjectId, string inName) => Item(inObjectId.Id).Name = inName;
+
+		public void GetConstituents(PdmObjectId inObjectId, out List<PdmObjectId> outFolderIds, out List<PdmObjectId> outDocumentObjectIds)
+		{
+			outFolderIds = Children(inObjectId.Id, false).Select(id => new PdmObjectId(id)).ToList();
+			outDocumentObjectIds = Children(inObjectId.Id, true).Select(id => new PdmObjectId(id)).ToList();
+		}
+
+		public PdmObjectId CreateProject(string inProjectName, bool inIsLibrary) =>
+			new PdmObjectId(model.Add(new DocumentModel.PdmItem { Name = inProjectName, IsProject = true, IsLibrary = inIsLibrary }));
+
+		public void AddReferencedProjects(PdmObjectId inProjectId, List<PdmObjectId> inReferencedProjectIds) => Item(inProjectId.Id);
+
+		public PdmObjectId CreateFolder(PdmObjectId inObjectId, string inFolderName) =>
+			new PdmObjectId(model.Add(new DocumentModel.PdmItem { Name = inFolderName, Owner = Id(inObjectId.Id) }));
+
+		public PdmObjectId CreateDocument(PdmObjectId inContainerId, string inExtension, bool inUseDefaultTemplate) =>
+			new PdmObjectId(model.Add(new DocumentModel.PdmItem { Name = "", Owner = Id(inContainerId.Id), Extension = inExtension }));
+
+		public void GetProjectFolderConstituents(PdmProjectFolderId inProjectFolderdId, out List<PdmProjectFolderId> outFolderIds, out List<PdmObjectId> outProjectIds)
+		{
+			outFolderIds = Children(Id(inProjectFolderdId.Id), false).Select(id => new PdmProjectFolderId(id)).ToList();
+			outProjectIds = new List<PdmObjectId>();
+		}
+
+		public string GetProjectFolderName(PdmProjectFolderId inProjectFolderId) => Item(inProjectFolderId.Id).Name;
+
+		public void MoveProjectFolder(PdmProjectFolderId inProjectFolderId, PdmProjectFolderId inDestinationFolderId) =>
+			Item(inProjectFolderId.Id).Owner = Id(inDestinationFolderId.Id);
+
+		public void CheckIn(PdmObjectId inObjectId, bool inRecurses) => Item(inObjectId.Id);
+
+		public void UndoCheckOut(PdmObjectId inObjectId) => Item(inObjectId.Id);
+
+		public List<PdmMajorRevisionId> GetMajorRevisions(PdmObjectId inObjectId) =>
+			new List<PdmMajorRevisionId> { new PdmMajorRevisionId(Id(inObjectId.Id) + "/A") };
+
+		public void SetMajorRevisionLifeCycleMainState(PdmMajorRevisionId inMajorRevisionId, PdmLifeCycleMainState inLifeCycle) { }
+
+		public void SetLifeCycleMainState(PdmObjectId inObjectId, PdmLifeCycleMainState inLifeCycle) => Item(inObjectId.Id);
+
+		public ElementId GetDescriptionParameter(DocumentId inDocumentId) => new ElementId(new DocumentId(Id(inDocumentId.PdmDocumentId)), 1);
+
+		public ElementId GetComplementaryPartNumberParameter(DocumentId inDocumentId) => new ElementId(new DocumentId(Id(inDocumentId.PdmDocumentId)), 2);
+
+		public string GetTextValue(ElementId inElementId) =>
+			Item(inElementId.DocumentId.PdmDocumentId).Texts.TryGetValue(inElementId.Id, out string text) ? text : "";
+
+		public void SetTextValue(ElementId inElementId, string inValue) => Item(inElementId.DocumentId.PdmDocumentId).Texts[inElementId.Id] = inValue;
+
+		public ElementId CreateFrame(DocumentId inDocumentId, Frame3D inGeometry) =>
+			new ElementId(inDocumentId, ++Item(inDocumentId.PdmDocumentId).Elements);
+
+		public bool IsPart(DocumentId inDocumentId) => Item(inDocumentId.PdmDocumentId).Extension == ".TopPrt";
+
+		public bool IsAssembly(DocumentId inDocumentId) => Item(inDocumentId.PdmDocumentId).Extension == ".TopAsm";
 
 		public PdmObjectType GetType(PdmObjectId inObjectId, out string outExtension)
 		{
@@ -57,6 +135,24 @@ namespace StandInHost
 				throw new FaultException("No such document: '" + inDocumentId.PdmDocumentId + "'.");
 			return model.Document;
 		}
+
+		private DocumentModel.PdmItem Item(string inId)
+		{
+			if (inId == null || !model.Items.ContainsKey(inId))
+				throw new FaultException("No such PDM object: '" + inId + "'.");
+			return model.Items[inId];
+		}
+
+		private string Id(string inId)
+		{
+			Item(inId);
+			return inId;
+		}
+
+		// The folders (inDocuments false) or documents that inOwner holds.
+		private IEnumerable<string> Children(string inOwner, bool inDocuments) => model.Items
+			.Where(item => item.Value.Owner == inOwner && !item.Value.IsProject && (item.Value.Extension != null) == inDocuments)
+			.Select(item => item.Key);
 
 		private List<KeyValuePair<string, SmartObject>> Tool(ElementExId inElementId)
 		{

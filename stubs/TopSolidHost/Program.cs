@@ -59,6 +59,10 @@ namespace StandInHost
 				{ typeof(IPdmAdmin), typeof(TopSolid.Kernel.Automating.IPdmAdmin) },
 				{ typeof(ICamDocuments), typeof(TopSolid.Cam.NC.Kernel.Automating.IDocuments) },
 				{ typeof(ICamParameters), typeof(TopSolid.Cam.NC.Kernel.Automating.IParameters) },
+				{ typeof(IParameters), typeof(TopSolid.Kernel.Automating.IParameters) },
+				{ typeof(IGeometries3D), typeof(TopSolid.Kernel.Automating.IGeometries3D) },
+				{ typeof(IParts), typeof(TopSolid.Cad.Design.Automating.IParts) },
+				{ typeof(IAssemblies), typeof(TopSolid.Cad.Design.Automating.IAssemblies) },
 			};
 			for (int i = 0; i < contracts.GetLength(0); i++)
 			{
