@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using StandInHost;
@@ -121,19 +120,7 @@ namespace GalviDex.Tests
                 "OBRETIX-TopSolidCAM-Interface.exe", "Path", AppDomain.CurrentDomain.GetData("install"));
             List<string> messages = new List<string>();
             AppDomain.CurrentDomain.SetData("messages", messages);
-            timer = new Timer { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form form in Application.OpenForms)
-                {
-                    // Mono's message box form keeps its text in this field.
-                    messages.Add((string)form.GetType().GetField("msgbox_text",
-                        BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                    form.Close();
-                    break;
-                }
-            };
-            timer.Start();
+            timer = MessageBoxes.Close(messages);
         }
     }
 }

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using GalviDex.Base;
+using GalviDex.WTCAMInterface;
+using GalviDex.WTCAMInterface.Configuration;
+using GalviDex.WTTopSolidCAMInterface;
+using StandInHost;
+using TopSolid.Kernel.Automating;
+using Xunit;
+
+namespace GalviDex.Tests
+{
+    // The CAM interface program's jobs: its configuration dialog, and the export of the two tools of
+    // stubs/caminterface-tools.sql (in the database of stubs/mariadb.sh) to the stand-in host.
+    public class CAMInterfaceTests : IDisposable
+    {
+        private readonly string work = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private readonly DocumentModel host;
+        private readonly HostServer server;
+
+        public CAMInterfaceTests()
+        {
+            Directory.CreateDirectory(work);
+            File.WriteAllText(Path.Combine(work, "document.host"), "Version=710300128\nDocument=Part-7\nType=.TopMillTurn\nProject=Demo\n");
+            host = DocumentModel.Load(Path.Combine(work, "document.host"));
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            server = new HostServer(host, port);
+            // The program's .cfg lies beside the library, in the data folder.
+            File.WriteAllText(WTCAMIO.ConfigFilePath, "[OBRETIX-TopSolidCam-Interface]\nOutputPath=" + work +
+                "\nUserModelsPath=" + work + "\nHostAddress=127.0.0.1\nHostPort=" + port + "\n");
+            File.Copy(Path.Combine("DXF", "tool.dxf"), Path.Combine(work, "T1.dxf"));
+            File.Copy(Path.Combine("DXF", "tool.dxf"), Path.Combine(work, "T2.dxf"));
+            foreach (string statement in File.ReadAllText("caminterface-tools.sql").Split(';').Where(s => s.Trim().Length > 0))
+                WTDataProvider.GetDefaultInstance().ExecuteScalar(statement);
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+            File.Delete(WTCAMIO.ConfigFilePath);
+            Directory.Delete(work, true);
+        }
+
+        [Fact]
+        public void ConfigurationDialogSavesBothKeys()
+        {
+            string cfg = Path.Combine(work, "OBRETIX-TopSolidCam-Interface.cfg");
+            File.WriteAllText(cfg, "[OBRETIX-TopSolidCam-Interface]\nOutputPath=C:\\Old\nHostPort=8090\n");
+            var form = new ConfigurationForm(cfg, new List<string> { "OutputPath", "UserModelsPath" });
+            form.Shown += (sender, e) =>
+            {
+                Assert.Equal("C:\\Old", form.Controls.Find("OutputPath", true)[0].Text);
+                form.Controls.Find("OutputPath", true)[0].Text = "/data/exchange";
+                form.Controls.Find("UserModelsPath", true)[0].Text = "/data/models";
+                ((Button)form.AcceptButton).PerformClick();
+            };
+
+            WTCAMInterfaceApp.OpenConfigurationGUI(form);
+
+            Assert.Equal("/data/exchange", WTCAMIO.GetConfigValue(cfg, "OutputPath"));
+            Assert.Equal("/data/models", WTCAMIO.GetConfigValue(cfg, "UserModelsPath"));
+            Assert.Equal("8090", WTCAMIO.GetConfigValue(cfg, "HostPort"));
+        }
+
+        [Fact]
+        public void CAMMainLoadsTheNamedToolsWithTheirParts()
+        {
+            var generator = new LoadOnly();
+            WTCAMInterfaceApp.dataGenerator = generator;
+
+            WTCAMInterfaceApp.CAMMain(new[] { "2", "1" });
+
+            Assert.Equal(new[] { "T2", "T1" }, generator.Loaded.Select(t => t.ID));
+            toolDataContainer drill = generator.Loaded[0];
+            Assert.Equal(new object[] { 2, "03", "Twist drill 8.5", 8.5, 118.0, "HSK63" }, new object[] { drill.Nr, drill.StyleId, drill.Descript, drill.DMC, drill.CArc, drill.Machine });
+            Assert.Equal(new[] { "Drill 8.5", "Holder HSK63 collet" }, drill.Parts.Select(p => p.Descript));
+            Assert.Equal(new object[] { "Drill 8.5", "Drill 8.5", "Holder HSK63 collet", 1, 90.0 },
+                new object[] { drill.PartCut.Descript, drill.PartNG.Descript, drill.PartHold.Descript, drill.PartCut.ToolPart.Pos, drill.PartCut.ZInfluence });
+            Assert.Equal(45.0, generator.Loaded[1].PartNG.CMainArc);
+            Assert.Equal(work, IFDataGenerator.UserModelsPath);
+        }
+
+        [Fact]
+        public void ToolClassesPublishTheirValuesAndOffsets()
+        {
+            var generator = new DataGenerator();
+            var tools = new[] { 1, 2 }.Select(nr => new toolDataContainer(WTDataProvider.GetDefaultInstance(), nr, generator.CAMID)).ToList();
+            var mill = (DataGenerator.FaceMill)generator.GetCAMToolType(tools[0]);
+            mill.SetToolData(tools[0]);
+            var drill = (DataGenerator.TwistDrill)generator.GetCAMToolType(tools[1]);
+            drill.SetToolData(tools[1]);
+            var cam = new TopSolidCAM();
+            cam.Connect();
+            try
+            {
+                var document = new DocumentId("Part-7");
+                Assert.Equal(new Dictionary<string, double> { { "FluteLength", 0.01 }, { "CuttingDiameter", 0.05 }, { "CuttingLength", 0.01 },
+                    { "MaximumRampAngle", 1.570796 }, { "CornerRadius", 0.0008 }, { "CuttingAngle", 0.785398 } }, Reals(mill, document));
+                Assert.Equal(new[] { "Bottom 25 0.8" }, mill.CalcOffsets.Select(o => o.OffsetDescription + " " + o.Offset2D + " " + o.Offset3D));
+                var step = Assert.Single(drill.getTools());
+                Assert.Equal(new Dictionary<string, double> { { "DepthDrilling", 0.09 }, { "FluteLength", 0.06 }, { "CuttingDiameter", 0.0085 },
+                    { "TipAngle", 2.059489 }, { "OverLength", 0 } }, Reals(step, document));
+                Assert.Equal(new[] { "Tip 0 0", "Top 4.25 0" }, step.CalcOffsets.Select(o => o.OffsetDescription + " " + o.Offset2D + " " + o.Offset3D));
+                Assert.Contains(TopSolidCAM.GetFunctionPublishings(mill, document), p => p.PublishingName == "CuttingEdgeOrigin" && p is TopSolidPublishingFrame);
+                Assert.Null(generator.GetCAMToolType(new toolDataContainer(WTDataProvider.GetDefaultInstance(), 1, 99)));
+            }
+            finally
+            {
+                cam.Disconnect();
+            }
+        }
+
+        [Fact]
+        public void ExportRunsAgainstTheHostUpToItsFirstWPFCall()
+        {
+            WTCAMInterfaceApp.dataGenerator = new DataGenerator();
+            var messages = new List<string>();
+            var timer = MessageBoxes.Close(messages);
+
+            WTCAMInterfaceApp.CAMMain(new[] { "1", "2" });
+            timer.Dispose();
+
+            // Each tool's export stops where the holder is placed with a Media3D matrix: Mono has no
+            // PresentationCore.
+            Assert.Equal(2, messages.Count);
+            Assert.StartsWith("Error while importing tool assembly 'T1 Face mill 50 Mill':\nCould not load file or assembly 'PresentationCore", messages[0]);
+            Assert.StartsWith("Error while importing tool assembly 'T2 Twist drill 8.5 Drill':", messages[1]);
+            // Before it: the library project, the tool's folders and its assembly document.
+            var library = host.Items.Single(i => i.Value.Name == "LanriNor Tools" && i.Value.IsLibrary).Key;
+            var parts = host.Items.Single(i => i.Value.Name == "Tool Assembly Parts" && i.Value.Owner == library).Key;
+            var tool = host.Items.Single(i => i.Value.Name == "1" && i.Value.Owner == parts).Key;
+            Assert.Contains(host.Items.Values, i => i.Name == "Holder Parts" && i.Owner == tool);
+            Assert.Contains(host.Items.Values, i => i.Name == "T2 Twist drill 8.5 Drill" && i.Extension == ".TopAsm" && i.Owner == library);
+            Assert.True(File.Exists(Path.Combine(work, "T1.geo")) && File.Exists(Path.Combine(work, "T2.geo")));
+        }
+
+        private static Dictionary<string, double> Reals(object inTool, DocumentId inDocument) =>
+            TopSolidCAM.GetFunctionPublishings(inTool, inDocument)
+                .Select(p => (p.PublishingName, Value: (p as TopSolidPublishingRealLength)?.PublishingDefinition ?? (p as TopSolidPublishingRealAngle)?.PublishingDefinition))
+                .Where(p => p.Value.HasValue).ToDictionary(p => p.PublishingName, p => Math.Round(p.Value.Value, 6));
+
+        private class LoadOnly : DataGenerator
+        {
+            public List<toolDataContainer> Loaded;
+
+            public override void generateExchangeFiles() => Loaded = WTTools.ToList();
+        }
+    }
+}
