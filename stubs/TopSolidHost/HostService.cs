@@ -1,4 +1,6 @@
-// Stand-in for the CAD/CAM host: answers the cut-down contracts from the document model.
+// Stand-in for the CAD/CAM host: answers the cut-down contracts from the document model: the edited
+// document and its tools, and the PDM tree (projects, folders, documents and their text parameters)
+// that the CAM export builds.
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;

@@ -14,13 +14,13 @@ namespace GalviDex.WTCAMInterface.Configuration
 
         public ConfigurationForm(string configFilePath, List<string> keys)
         {
-            TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoSize = true };
+            TableLayoutPanel table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2 };
             table.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             foreach (string key in keys)
             {
                 TextBox box = new TextBox { Name = key, Text = WTCAMIO.GetConfigValue(configFilePath, key), Dock = DockStyle.Fill };
-                table.Controls.Add(new Label { Text = key, AutoSize = true, Anchor = AnchorStyles.Left });
+                table.Controls.Add(new Label { Text = key, AutoSize = true, Anchor = AnchorStyles.Left | AnchorStyles.Top });
                 table.Controls.Add(box);
                 boxes.Add(box);
             }

@@ -428,60 +428,39 @@ namespace GalviDex.WTCAMInterface
     }
 
     /// <summary>
-    /// A point given in the document's units (metres).
+    /// A geometry given in the document's units (metres), made in the document by create.
     /// </summary>
-    public class TopSolidPoint : TopSolidComplexType
+    public abstract class TopSolidGeometry<T> : TopSolidComplexType
     {
-        Point3D Point;
+        T Geometry;
+        Func<DocumentId, T, ElementId> Create;
 
-        public TopSolidPoint(Point3D point)
+        protected TopSolidGeometry(T geometry, Func<DocumentId, T, ElementId> create)
         {
-            Point = point;
+            Geometry = geometry;
+            Create = create;
         }
 
         public override ElementId CreateObject(DocumentId docId)
         {
-            ElementId = TopSolidHost.Geometries3D.CreatePoint(docId, Point);
+            ElementId = Create(docId, Geometry);
             return ElementId;
         }
     }
 
-    /// <summary>
-    /// A plane given in the document's units (metres).
-    /// </summary>
-    public class TopSolidPlane : TopSolidComplexType
+    public class TopSolidPoint : TopSolidGeometry<Point3D>
     {
-        Plane3D Plane;
-
-        public TopSolidPlane(Plane3D plane)
-        {
-            Plane = plane;
-        }
-
-        public override ElementId CreateObject(DocumentId docId)
-        {
-            ElementId = TopSolidHost.Geometries3D.CreatePlane(docId, Plane);
-            return ElementId;
-        }
+        public TopSolidPoint(Point3D point) : base(point, (docId, p) => TopSolidHost.Geometries3D.CreatePoint(docId, p)) { }
     }
 
-    /// <summary>
-    /// An axis given in the document's units (metres).
-    /// </summary>
-    public class TopSolidAxis3D : TopSolidComplexType
+    public class TopSolidPlane : TopSolidGeometry<Plane3D>
     {
-        Axis3D Axis;
+        public TopSolidPlane(Plane3D plane) : base(plane, (docId, p) => TopSolidHost.Geometries3D.CreatePlane(docId, p)) { }
+    }
 
-        public TopSolidAxis3D(Axis3D axis)
-        {
-            Axis = axis;
-        }
-
-        public override ElementId CreateObject(DocumentId docId)
-        {
-            ElementId = TopSolidHost.Geometries3D.CreateAxis(docId, Axis);
-            return ElementId;
-        }
+    public class TopSolidAxis3D : TopSolidGeometry<Axis3D>
+    {
+        public TopSolidAxis3D(Axis3D axis) : base(axis, (docId, a) => TopSolidHost.Geometries3D.CreateAxis(docId, a)) { }
     }
 
     /// <summary>
