@@ -56,7 +56,8 @@ namespace GalviDex.ShapeLibrary.Library.Vertexes
         }
 
         /// <summary>
-        /// The comparison allows a tolerance and needs the same runtime type, so a FilletPoint2D
+        /// The comparison allows Calculations' tolerance, which is in millimetres while these
+        /// points are in metres, and needs the same runtime type, so a FilletPoint2D
         /// never equals a Point2D at the same place. GetHashCode is not overridden, so hashed
         /// collections may not find equal points.
         /// </summary>
@@ -69,7 +70,7 @@ namespace GalviDex.ShapeLibrary.Library.Vertexes
 
             Point2D p = (Point2D)obj;
 
-            return (Calculations.TolerantEquals(this.X, p.X) && Calculations.TolerantEquals(this.Y, p.Y));
+            return (Calculations.TolerantEquals(this.X * 1000, p.X * 1000) && Calculations.TolerantEquals(this.Y * 1000, p.Y * 1000));
         }
     }
 
