@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace GalviDex.Base
 {
     /// <summary>
-    /// Message boxes and model binding for the forms.
+    /// Message boxes and model binding for the forms of the GalviDex programs.
     /// </summary>
     public static class WTForms
     {
@@ -26,6 +26,16 @@ namespace GalviDex.Base
                         control.DataBindings.Remove(control.DataBindings[property]);
                     control.DataBindings.Add(new Binding(property, model, format.PropertyName, false, DataSourceUpdateMode.OnPropertyChanged));
                 }
+        }
+
+        public static void ShowWarningMessageBox(string message, IWin32Window owner)
+        {
+            MessageBox.Show(owner, message, "GalviDex", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        public static void ShowInfoMessageBox(string message, IWin32Window owner)
+        {
+            MessageBox.Show(owner, message, "GalviDex", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }
