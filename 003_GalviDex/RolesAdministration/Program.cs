@@ -21,7 +21,11 @@ namespace RolesAdministration
                 Console.Error.WriteLine("usage: RolesAdministration.exe <name of a user of the database>");
                 return 2;
             }
-            Application.Run(LanriNorApp.GetInstance<frmRoles>());
+            frmRoles form = LanriNorApp.GetInstance<frmRoles>();
+            // Mono fails the validation of a data-bound list box while it is empty, which would
+            // cancel every close of the screen.
+            form.FormClosing += (sender, e) => e.Cancel = false;
+            Application.Run(form);
             return 0;
         }
     }
