@@ -18,41 +18,61 @@ static char *trim(char *text)
     return text;
 }
 
+/* Copies a Windows path into path, its backslashes read as slashes. */
+static void unix_path(char *path, size_t size, const char *filePath)
+{
+    snprintf(path, size, "%s", filePath);
+    for (; *path; path++)
+        if (*path == '\\')
+            *path = '/';
+}
+
+/* For a trimmed line: 1 when it is the header of section, 0 when it is another header, -1 when it
+ * is no header. Section names ignore case. */
+static int section_header(char *text, const char *section)
+{
+    char *end;
+    if (*text != '[')
+        return -1;
+    end = strchr(text, ']');
+    if (end)
+        *end = '\0';
+    return strcasecmp(trim(text + 1), section) == 0;
+}
+
+/* For a trimmed line: the trimmed value when it sets key (ignoring case), else NULL. */
+static char *key_value(char *text, const char *key)
+{
+    char *equals = strchr(text, '=');
+    if (!equals)
+        return NULL;
+    *equals = '\0';
+    return strcasecmp(trim(text), key) == 0 ? trim(equals + 1) : NULL;
+}
+
 /* Copies the value of key in [section] of the file, or def when there is none, into retVal (at
  * most size - 1 characters and a terminator) and returns the number of characters copied. Section
  * and key names ignore case; a Windows path's backslashes are read as slashes. */
 int GetPrivateProfileString(const char *section, const char *key, const char *def,
     char *retVal, int size, const char *filePath)
 {
-    char path[4096], line[4096];
+    char path[4096], line[4096], *text, *found;
     const char *value = def ? def : "";
-    int inSection = 0, length;
+    int inSection = 0, header, length;
     FILE *file;
-    char *text, *equals;
 
-    snprintf(path, sizeof path, "%s", filePath);
-    for (text = path; *text; text++)
-        if (*text == '\\')
-            *text = '/';
+    unix_path(path, sizeof path, filePath);
     file = fopen(path, "r");
     while (file && fgets(line, sizeof line, file))
     {
         text = trim(line);
-        if (*text == '[')
+        header = section_header(text, section);
+        if (header >= 0)
+            inSection = header;
+        else if (inSection && (found = key_value(text, key)) != NULL)
         {
-            equals = strchr(text, ']');
-            if (equals)
-                *equals = '\0';
-            inSection = strcasecmp(trim(text + 1), section) == 0;
-        }
-        else if (inSection && (equals = strchr(text, '=')) != NULL)
-        {
-            *equals = '\0';
-            if (strcasecmp(trim(text), key) == 0)
-            {
-                value = trim(equals + 1);
-                break;
-            }
+            value = found;
+            break;
         }
     }
     if (size <= 0)
@@ -75,15 +95,12 @@ int GetPrivateProfileString(const char *section, const char *key, const char *de
  * missing). Returns 1, or 0 when the file cannot be written. */
 int WritePrivateProfileString(const char *section, const char *key, const char *value, const char *filePath)
 {
-    char path[4096], line[4096], copy[4096], *text, *end, *old = NULL;
-    int inSection = 0, done = 0;
+    char path[4096], line[4096], copy[4096], *text, *end, *trimmed, *old = NULL;
+    int inSection = 0, done = 0, header;
     size_t size = 0;
     FILE *file;
 
-    snprintf(path, sizeof path, "%s", filePath);
-    for (text = path; *text; text++)
-        if (*text == '\\')
-            *text = '/';
+    unix_path(path, sizeof path, filePath);
     file = fopen(path, "r");
     if (file)
     {
@@ -104,30 +121,26 @@ int WritePrivateProfileString(const char *section, const char *key, const char *
         end = strchr(text, '\n');
         end = end ? end + 1 : text + strlen(text);
         snprintf(copy, sizeof copy, "%.*s", (int)(end - text), text);
-        char *trimmed = trim(copy), *equals = strchr(trimmed, '=');
-        if (*trimmed == '[')
+        trimmed = trim(copy);
+        header = section_header(trimmed, section);
+        if (header >= 0)
         {
             if (inSection && !done)
                 fprintf(file, "%s=%s\n", key, value), done = 1;
-            equals = strchr(trimmed, ']');
-            if (equals)
-                *equals = '\0';
-            inSection = strcasecmp(trim(trimmed + 1), section) == 0;
+            inSection = header;
         }
-        else if (inSection && !done && equals)
+        else if (inSection && !done && key_value(trimmed, key))
         {
-            *equals = '\0';
-            if (strcasecmp(trim(trimmed), key) == 0)
-            {
-                fprintf(file, "%s=%s\n", key, value);
-                done = 1;
-                continue;
-            }
+            fprintf(file, "%s=%s\n", key, value);
+            done = 1;
+            continue;
         }
         fprintf(file, "%.*s%s", (int)(end - text), text, end[-1] == '\n' ? "" : "\n");
     }
+    if (!done && !inSection)
+        fprintf(file, "[%s]\n", section);
     if (!done)
-        fprintf(file, inSection ? "%s=%s\n" : "[%s]\n%s=%s\n", inSection ? key : section, inSection ? value : key, value);
+        fprintf(file, "%s=%s\n", key, value);
     fclose(file);
     free(old);
     return 1;
