@@ -50,11 +50,12 @@ namespace GalviDex.WTCAMInterface
         /// </summary>
         public void generateShapes()
         {
+            string outputPath = WTCAMIO.GetConfigValue("OutputPath");
             foreach (toolDataContainer tool in WTTools)
             {
                 string dxf = Path.Combine(UserModelsPath, tool.ID + ".dxf");
                 if (File.Exists(dxf))
-                    DXF2GEO.Convert(dxf, Path.Combine(WTCAMIO.GetConfigValue("OutputPath"), tool.ID + ".geo"), 1e-3);
+                    DXF2GEO.Convert(dxf, Path.Combine(outputPath, tool.ID + ".geo"), 1e-3);
             }
         }
 
