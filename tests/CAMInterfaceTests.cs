@@ -142,6 +142,81 @@ namespace GalviDex.Tests
             Assert.True(File.Exists(Path.Combine(work, "T1.geo")) && File.Exists(Path.Combine(work, "T2.geo")));
         }
 
+        // Tool 3's holder parts, after its end mill: the angle head (Z 60, X 25, Y 10, turning the
+        // parts after it 90 degrees about Y) at the origin; the collet chuck where the angle head
+        // ends (X 25, Z 60, Y 10), turned, and moved 5 further along its turned axis by its adjusted
+        // Z (75 for 70). Both models are holder.stl in the data folder (.\ in InfoLink3, InfoLink2).
+        [Fact]
+        public void HolderPartsArePlacedOneAfterTheOther()
+        {
+            var holder = new ToolPartsPositionCalculator(WTDataProvider.GetDefaultInstance(), 3, ModelType.STEP);
+            var placed = new List<object[]>();
+            while (holder.NextPart())
+                if (!holder.CurrentPartIsCutter())
+                {
+                    holder.CalcCurrentPart();
+                    placed.Add(new object[] { holder.CurrentPart.PartData.Descript, Math.Round(holder.CurrentTranslation.x, 9),
+                        Math.Round(holder.CurrentTranslation.y, 9), Math.Round(holder.CurrentTranslation.z, 9), holder.CurrentRotation.roty, holder.CurrentModelPath });
+                }
+
+            string model = Path.Combine(WTDataPaths.FileServerPath, "holder.stl").ToLower();
+            Assert.Equal(new[] { new object[] { "Angle head 90", 0.0, 0.0, 0.0, 0.0, model }, new object[] { "Collet chuck ER20", 30.0, -10.0, -60.0, -90.0, model } }, placed);
+        }
+
+        [Fact]
+        public void UserModelIsImportedByTheHostsImporterOfItsType()
+        {
+            string part = host.Add(new DocumentModel.PdmItem { Name = "3D Model Holder", Extension = ".TopPrt" });
+            string model = Path.GetFullPath("holder.stl");
+            var cam = new TopSolidCAM();
+            cam.Connect();
+            try
+            {
+                new ImportModel().Import3DModelToPart(new DocumentId(part), model);
+
+                Assert.Equal(new[] { "STL " + model }, host.Items[part].Included);
+                // The STEP importer takes it, and the host cannot open it.
+                var missing = Assert.Throws<InvalidOperationException>(() => new ImportModel().Import3DModelToPart(new DocumentId(part), Path.Combine(work, "T1.step")));
+                Assert.StartsWith("The model '", missing.Message);
+            }
+            finally
+            {
+                cam.Disconnect();
+            }
+        }
+
+        // Tool 4, a ball touch of one part: without a probe part after it, its work length is its
+        // adjusted Z (125) and the ball's radius.
+        [Fact]
+        public void BallTouchPublishesItsTouchOriginAndCenterOffset()
+        {
+            var generator = new DataGenerator();
+            var data = new toolDataContainer(WTDataProvider.GetDefaultInstance(), 4, generator.CAMID);
+            var probe = (DataGenerator.BallTouch)generator.GetCAMToolType(data);
+            probe.SetToolData(data);
+            var cam = new TopSolidCAM();
+            cam.Connect();
+            try
+            {
+                var document = new DocumentId("Part-7");
+                Assert.Equal(new Dictionary<string, double> { { "TouchDiameter", 0.006 }, { "WorkLength", 0.128 } }, Reals(probe, document));
+                Assert.Equal(new[] { "OffsetDescription TopSolidPublishingText", "Offset3D TopSolidPublishingRealLength", "Offset2D TopSolidPublishingRealLength",
+                    "PlaneCompensation TopSolidPublishingPlane", "PointCompensation TopSolidPublishingPoint" },
+                    TopSolidCAM.GetFunctionPublishings(Assert.Single(probe.CalcOffsets), document).Select(p => p.PublishingName + " " + p.GetType().Name));
+                // Made in the document: the touch origin, one ball radius below the tip, then the
+                // offset's plane across the tool axis and its point, both at the tip.
+                var made = host.Items["Part-7"].Geometries.Values.Skip(1).ToList();
+                Frame3D touchOrigin = (Frame3D)made[0];
+                Plane3D plane = (Plane3D)made[1];
+                Point3D point = (Point3D)made[2];
+                Assert.Equal(new[] { -0.003, 0, 1, 0 }, new[] { Math.Round(touchOrigin.Origin.Y, 9), plane.Origin.Y, plane.YDirection.Z, point.Y });
+            }
+            finally
+            {
+                cam.Disconnect();
+            }
+        }
+
         private static Dictionary<string, double> Reals(object inTool, DocumentId inDocument) =>
             TopSolidCAM.GetFunctionPublishings(inTool, inDocument)
                 .Select(p => (p.PublishingName, Value: (p as TopSolidPublishingRealLength)?.PublishingDefinition ?? (p as TopSolidPublishingRealAngle)?.PublishingDefinition))

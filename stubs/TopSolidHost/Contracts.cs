@@ -12,6 +12,9 @@ namespace StandInHost
 	{
 		int Version { [OperationContract] get; }
 		int ProcessId { [OperationContract] get; }
+		int ImporterCount { [OperationContract] get; }
+		[OperationContract]
+		void GetImporterFileType(int inImporterIx, out string outFileTypeName, out string[] outFileExtensions);
 		[OperationContract]
 		bool StartModification(string inUndoSequenceName, bool inIsUndoSequenceGhost);
 		[OperationContract]
@@ -36,6 +39,10 @@ namespace StandInHost
 		void Save(DocumentId inDocumentId);
 		[OperationContract]
 		void Close(DocumentId inDocumentId, bool inAsksUser, bool inSaves);
+		[OperationContract]
+		bool CanInclude(int inImporterIx, DocumentId inDocumentId);
+		[OperationContract]
+		List<DocumentId> Include(int inImporterIx, string inFullName, DocumentId inDocumentId, out List<string> outLog, out List<DocumentId> outBadDocumentIds);
 	}
 
 	[ServiceContract(Name = "IPdm", Namespace = "http://tempuri.org/")]
@@ -95,6 +102,14 @@ namespace StandInHost
 	{
 		[OperationContract]
 		ElementId CreateFrame(DocumentId inDocumentId, Frame3D inGeometry);
+		[OperationContract]
+		ElementId CreatePoint(DocumentId inDocumentId, Point3D inGeometry);
+		[OperationContract]
+		ElementId CreatePlane(DocumentId inDocumentId, Plane3D inGeometry);
+		[OperationContract]
+		ElementId GetAbsoluteFrame(DocumentId inDocumentId);
+		[OperationContract]
+		Frame3D GetFrameGeometry(ElementId inElementId);
 	}
 
 	[ServiceContract(Name = "IParts", Namespace = "http://tempuri.org/")]

@@ -27,13 +27,19 @@ namespace StandInHost
 		/// <summary>The PDM tree by id: projects, their folders and documents; the edited document's id is its name.</summary>
 		public Dictionary<string, PdmItem> Items = new Dictionary<string, PdmItem>();
 
-		/// <summary>A project, folder (no extension) or document, with its text parameters by element id.</summary>
+		/// <summary>
+		/// A project, folder (no extension) or document, with its text parameters by element id, the
+		/// geometry made in it by element id (3 is the absolute frame; 1 and 2 are the description
+		/// and complementary part number parameters) and the model files included into it.
+		/// </summary>
 		public class PdmItem
 		{
 			public string Name, Owner, Extension;
 			public bool IsProject, IsLibrary;
 			public Dictionary<int, string> Texts = new Dictionary<int, string>();
-			public int Elements = 2;
+			public Dictionary<int, object> Geometries = new Dictionary<int, object> { { 3, new Frame3D(Point3D.P0, Direction3D.DX, Direction3D.DY, Direction3D.DZ) } };
+			public List<string> Included = new List<string>();
+			public int Elements = 3;
 		}
 
 		public string Add(PdmItem inItem)

@@ -1,8 +1,9 @@
 // Stand-in for the CAD/CAM host: answers the cut-down contracts from the document model: the edited
-// document and its tools, and the PDM tree (projects, folders, documents and their text parameters)
-// that the CAM export builds.
+// document and its tools, and the PDM tree (projects, folders, documents with their text parameters,
+// geometry and included model files) that the CAM export builds.
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using TopSolid.Kernel.Automating;
@@ -32,6 +33,17 @@ namespace StandInHost
 
 		public string GetName(DocumentId inDocumentId) => Item(inDocumentId.PdmDocumentId).Name;
 
+		// The host's importers: a file type and the extensions it takes.
+		private static readonly string[][] importers = { new[] { "DXF", "*.dxf" }, new[] { "STEP", "*.stp", "*.step" }, new[] { "STL", "*.stl" } };
+
+		public int ImporterCount => importers.Length;
+
+		public void GetImporterFileType(int inImporterIx, out string outFileTypeName, out string[] outFileExtensions)
+		{
+			outFileTypeName = importers[inImporterIx][0];
+			outFileExtensions = importers[inImporterIx].Skip(1).ToArray();
+		}
+
 		public bool StartModification(string inUndoSequenceName, bool inIsUndoSequenceGhost) => true;
 
 		public void EndModification(bool inIsOk, bool inUpdates) { }
@@ -45,6 +57,23 @@ namespace StandInHost
 		public void Save(DocumentId inDocumentId) => Item(inDocumentId.PdmDocumentId);
 
 		public void Close(DocumentId inDocumentId, bool inAsksUser, bool inSaves) => Item(inDocumentId.PdmDocumentId);
+
+		public bool CanInclude(int inImporterIx, DocumentId inDocumentId) => Item(inDocumentId.PdmDocumentId).Extension == ".TopPrt";
+
+		/// <summary>Keeps the file's type and name in the document; a file that is not there makes it a bad document.</summary>
+		public List<DocumentId> Include(int inImporterIx, string inFullName, DocumentId inDocumentId, out List<string> outLog, out List<DocumentId> outBadDocumentIds)
+		{
+			outLog = new List<string>();
+			outBadDocumentIds = new List<DocumentId>();
+			if (!File.Exists(inFullName))
+			{
+				outLog.Add("Cannot open '" + inFullName + "'.");
+				outBadDocumentIds.Add(inDocumentId);
+			}
+			else
+				Item(inDocumentId.PdmDocumentId).Included.Add(importers[inImporterIx][0] + " " + inFullName);
+			return new List<DocumentId>();
+		}
 
 		public List<PdmObjectId> GetProjects(bool inGetsWorkingProjects, bool inGetsLibraryProjects) =>
 			model.Items.Where(item => item.Value.IsProject && (item.Value.IsLibrary ? inGetsLibraryProjects : inGetsWorkingProjects))
@@ -102,8 +131,15 @@ namespace StandInHost
 
 		public void SetTextValue(ElementId inElementId, string inValue) => Item(inElementId.DocumentId.PdmDocumentId).Texts[inElementId.Id] = inValue;
 
-		public ElementId CreateFrame(DocumentId inDocumentId, Frame3D inGeometry) =>
-			new ElementId(inDocumentId, ++Item(inDocumentId.PdmDocumentId).Elements);
+		public ElementId CreateFrame(DocumentId inDocumentId, Frame3D inGeometry) => Geometry(inDocumentId, inGeometry);
+
+		public ElementId CreatePoint(DocumentId inDocumentId, Point3D inGeometry) => Geometry(inDocumentId, inGeometry);
+
+		public ElementId CreatePlane(DocumentId inDocumentId, Plane3D inGeometry) => Geometry(inDocumentId, inGeometry);
+
+		public ElementId GetAbsoluteFrame(DocumentId inDocumentId) => new ElementId(new DocumentId(Id(inDocumentId.PdmDocumentId)), 3);
+
+		public Frame3D GetFrameGeometry(ElementId inElementId) => (Frame3D)Item(inElementId.DocumentId.PdmDocumentId).Geometries[inElementId.Id];
 
 		public bool IsPart(DocumentId inDocumentId) => Item(inDocumentId.PdmDocumentId).Extension == ".TopPrt";
 
@@ -149,6 +185,13 @@ namespace StandInHost
 		{
 			Item(inId);
 			return inId;
+		}
+
+		private ElementId Geometry(DocumentId inDocumentId, object inGeometry)
+		{
+			DocumentModel.PdmItem item = Item(inDocumentId.PdmDocumentId);
+			item.Geometries[++item.Elements] = inGeometry;
+			return new ElementId(inDocumentId, item.Elements);
 		}
 
 		// The folders (inDocuments false) or documents that inOwner holds.

@@ -404,9 +404,7 @@ namespace GalviDex.WTTopSolidCAMInterface
                 get
                 {
                     var probePart = GetProbePart();
-                    // When probePart is null, the fallback branch dereferences probePart and
-                    // throws.
-                    return (probePart != null ? probePart.UseLength : GetAdjValOrDefault(probePart.ToolPart.AdjZVal, probePart.ZInfluence)) + _TouchDiameter / 2.0;
+                    return (probePart != null ? probePart.UseLength : GetAdjValOrDefault(Tools.PartNG.ToolPart.AdjZVal, Tools.PartNG.ZInfluence)) + _TouchDiameter / 2.0;
                 }
             }
 

@@ -2423,11 +2423,10 @@ namespace GalviDex.WTTopSolidCAMInterface
 
             public override TopSolidToolShapeParser ToolShape()
             {
-                // The probe shape is shifted by the negated probe work length. Here too, the
-                // fallback dereferences a null probePart and throws.
+                // The probe shape is shifted by the negated probe work length.
                 var parsedShape = base.ToolShape();
                 var probePart = GetProbePart();
-                parsedShape.ConvertProbeShape(-(probePart != null ? probePart.UseLength : GetAdjValOrDefault(probePart.ToolPart.AdjZVal, probePart.ZInfluence)));
+                parsedShape.ConvertProbeShape(-(probePart != null ? probePart.UseLength : GetAdjValOrDefault(Tools.PartNG.ToolPart.AdjZVal, Tools.PartNG.ZInfluence)));
                 return parsedShape;
             }
 
