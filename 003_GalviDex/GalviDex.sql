@@ -90,3 +90,14 @@ INSERT INTO AppUsers (AppUserId, Name, PHash) VALUES (1, 'Admin', '4355a46b19d34
 INSERT INTO AppUserRoleLinks (AppUserId, UserRoleId) VALUES (1, 1);
 INSERT INTO AppRights (AppRightId, Name) VALUES (1, 'Administration');
 INSERT INTO AppUserRoleRights (UserRoleId, AppRightId) VALUES (1, 1);
+
+-- The revision control settings (RevisionControlSettings): one row, whether parts, tools and tool
+-- lists keep revisions, and the mode (TrackModes: 0 none, 1 ISO, 2 FDA).
+CREATE TABLE RevisionControlSettings (
+  TrackParts TINYINT(1) NOT NULL DEFAULT 0, TrackTools TINYINT(1) NOT NULL DEFAULT 0,
+  TrackToolLists TINYINT(1) NOT NULL DEFAULT 0, TrackMode SMALLINT NOT NULL DEFAULT 0);
+INSERT INTO RevisionControlSettings (TrackMode) VALUES (0);
+
+-- The expert programs offered in the expert list: expert Nr is WTE<Nr>.exe (.mde, .mdb) in the
+-- program folder.
+CREATE TABLE Experts (Nr INT NOT NULL PRIMARY KEY);

@@ -37,5 +37,15 @@ namespace GalviDex.Base
         {
             MessageBox.Show(owner, message, "GalviDex", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
+
+        public static void ShowInfoMessageBox(string message)
+        {
+            ShowInfoMessageBox(message, null);
+        }
+
+        public static void ShowErrorMessageBox(string message)
+        {
+            MessageBox.Show(message, "GalviDex", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
     }
 }

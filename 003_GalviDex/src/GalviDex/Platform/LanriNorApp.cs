@@ -1,4 +1,5 @@
 using GalviDex.Platform.Business;
+using GalviDex.Platform.WTEntities;
 using Ninject;
 using Ninject.Parameters;
 
@@ -15,6 +16,19 @@ namespace GalviDex.Platform
         public static T GetInstance<T>(params IParameter[] parameters)
         {
             return kernel.Get<T>(parameters);
+        }
+
+        /// <summary>
+        /// Whether the licence engine has the module OBRETIX (WT), or NC, registered.
+        /// </summary>
+        public static bool ModuleLicenseWT
+        {
+            get { return ModuleLicense.GetYetRegisteredList().Contains("OBRETIX"); }
+        }
+
+        public static bool ModuleLicenseNC
+        {
+            get { return ModuleLicense.GetYetRegisteredList().Contains("NC"); }
         }
     }
 }

@@ -14,6 +14,10 @@ namespace GalviDex.Platform.Business
             // tolerate concurrent calls.
             Bind<IUserService>().To<UserFacade>().InSingletonScope();
             Bind<IRoleService>().To<RoleFacade>().InSingletonScope();
+            Bind<ISentinelServerService>().To<SentinelServerFacade>().InSingletonScope();
+            Bind<IRCSettingsService>().To<RCSettingsFacade>().InSingletonScope();
+            Bind<ILicenseService>().To<LicenseFacade>().InSingletonScope();
+            Bind<IExpertService>().To<ExpertFacade>().InSingletonScope();
 
             // Profiles are added to AutoMapper's static Mapper, so they apply process-wide rather
             // than through the Ninject kernel; the static Mapper is initialized once per process.
