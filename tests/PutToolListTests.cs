@@ -14,6 +14,7 @@ namespace GalviDex.Tests
 {
     // Runs Put tool list's Main against the stand-in host, with an install folder, a .cfg and the
     // registry laid out as the start script does.
+    [Collection("Registry")]
     public class PutToolListTests : IDisposable
     {
         private const string Host = "Version=710300128\nLogin=operator\nDocument=Project-42\nType=.TopMillTurn\n" +
