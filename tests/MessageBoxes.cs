@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace GalviDex.Tests
 {
     // Closes each message box that code on this thread shows, keeping its text, so that no box waits
-    // unseen under Xvfb.
+    // unseen under Xvfb. Forms of other threads (tests that run at the same time) are left alone.
     internal static class MessageBoxes
     {
         public static Timer Close(List<string> inMessages)
@@ -15,6 +15,8 @@ namespace GalviDex.Tests
             {
                 foreach (Form form in Application.OpenForms)
                 {
+                    if (form.InvokeRequired)
+                        continue;
                     // Mono's message box form keeps its text in this field.
                     inMessages.Add((string)form.GetType().GetField("msgbox_text",
                         BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
