@@ -13,7 +13,7 @@ source "$(dirname "$0")/install.sh"
 
 cp "$root"/bin/OBRETIX-TopSolidCam-Interface/Debug/*.{exe,dll,config,so,cfg} "$install/"
 mkdir "$install/Models"
-for tool in T1 T2 T3 T4; do cp "$root/tests/DXF/tool.dxf" "$install/Models/$tool.dxf"; done
+for tool in T1 T2 T3 T4 T5; do cp "$root/tests/DXF/tool.dxf" "$install/Models/$tool.dxf"; done
 cp "$root/tests/Models/holder.stl" "$install/"
 echo "UserModelsPath=$install/Models" >> "$install/OBRETIX-TopSolidCam-Interface.cfg"
 if [ "${1:-}" != "/config" ]; then

@@ -142,6 +142,32 @@ namespace GalviDex.Tests
             Assert.True(File.Exists(Path.Combine(work, "T1.geo")) && File.Exists(Path.Combine(work, "T2.geo")));
         }
 
+        // Tool 5, an external turning tool whose holder has no model: refused while its insert has
+        // no thickness, then taken by the turning path, which tells that only the cutter comes and
+        // stops where the holder parts are placed with Media3D.
+        [Fact]
+        public void TurningToolExportChecksItsInsertDataAndTakesTheTurningPath()
+        {
+            WTCAMInterfaceApp.dataGenerator = new DataGenerator();
+            var messages = new List<string>();
+            var timer = MessageBoxes.Close(messages);
+            string thickness = "UPDATE Parts SET NeckDia = @NeckDia WHERE ID = 109";
+
+            WTDataProvider.GetDefaultInstance().ExecuteScalar(thickness, new[] { "NeckDia" }, new object[] { 0 });
+            WTCAMInterfaceApp.CAMMain(new[] { "5" });
+            Assert.DoesNotContain(host.Items.Values, i => i.Name == "LanriNor Tools");
+            WTDataProvider.GetDefaultInstance().ExecuteScalar(thickness, new[] { "NeckDia" }, new object[] { 4.76 });
+            WTCAMInterfaceApp.CAMMain(new[] { "5" });
+            timer.Dispose();
+
+            Assert.Equal(3, messages.Count);
+            Assert.Equal("Data error(s) in cutting component 'Insert 80 IC 12.7 r 0.8' of tool assembly 'T5 External turn 80 Turn':\n" +
+                "- Insert thickness G4/C1 is missing.\n\nSet the correct value(s) and import the tool assembly again.", messages[0]);
+            Assert.Contains("None of the tool assembly parts contain a 3D model file", messages[1]);
+            Assert.StartsWith("Error while importing tool assembly 'T5 External turn 80 Turn':\nCould not load file or assembly 'PresentationCore", messages[2]);
+            Assert.Contains(host.Items.Values, i => i.Name == "T5 External turn 80 Turn" && i.Extension == ".TopAsm");
+        }
+
         // Tool 3's holder parts, after its end mill: the angle head (Z 60, X 25, Y 10, turning the
         // parts after it 90 degrees about Y) at the origin; the collet chuck where the angle head
         // ends (X 25, Z 60, Y 10), turned, and moved 5 further along its turned axis by its adjusted

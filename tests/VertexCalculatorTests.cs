@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GalviDex.ShapeLibrary.Library.Vertexes;
+using GalviDex.WTTopSolidCAMInterface;
 using Xunit;
 
 namespace GalviDex.Tests
@@ -88,6 +89,27 @@ namespace GalviDex.Tests
             Assert.Equal(3, arcs.Count);
             Assert.Equal("arc -8.678,-4.617 -8.760,-4.460 c -8.678,-4.517", arcs[2]);
             Assert.Contains("line -7.743,-4.617 -8.678,-4.617", segments);
+        }
+
+        // The calculator that GetInsert builds the outline with: for mask 13 by the rounded nose
+        // angle (CArc), a tangential angle (CWidth) picking the rhomboid and SubMasks 111 to 113 the
+        // trigon at 80 degrees; for mask 14 by SubMask, none for an unknown one.
+        [Theory]
+        [InlineData(13, 0, 0, 0, "RoundInsertCalculator")]
+        [InlineData(13, 54.6, 0, 0, "RhombusVertexCalculator")]
+        [InlineData(13, 55, 7, 0, "RhomboidVertexCalculator")]
+        [InlineData(13, 80, 0, 111, "TrigonVertexCalculator")]
+        [InlineData(13, 90, 0, 0, "SquareVertexCalculator")]
+        [InlineData(14, 0, 0, 125, "Grooving1410N_Vertex")]
+        [InlineData(14, 55, 0, 126, "Threading1408")]
+        [InlineData(14, 0, 0, 999, null)]
+        public void InsertCalculatorIsChosenByMaskAndNoseAngle(short mask, double noseAngle, double tangentialAngle, int subMask, string calculator)
+        {
+            var cut = new GalviDex.WTCAMInterface.Part { MaskNr = mask, CArc = noseAngle, CWidth = tangentialAngle, MasksSubNr = subMask, ZNose = 12.7, CRadius = 0.8 };
+
+            var chosen = mask == 13 ? TopSolidTurning.SPJVertexByNoseAngle(cut) : TopSolidTurning.SKJVertexBySubMask(cut, null);
+
+            Assert.Equal(calculator, chosen?.GetType().Name);
         }
     }
 }
