@@ -2,9 +2,10 @@
 -- face mill (CAM style 06 of the TopSolid interface, CAMID 12), tool 2 a twist drill (style 03),
 -- each of a cutting part and a holder part. Tool 3, an end mill (style 07) in an angle head and a
 -- collet chuck whose 3D models (holder.stl, tests/Models) lie in the data folder (.\ in InfoLink3
--- or InfoLink2). Tool 4, a ball touch probe (style 30) of one part. Tool 5, an external turning tool
--- (style 31): an ISO insert (mask 13) of 80 degrees, IC 12.7, r 0.8, 4.76 thick, in a holder without
--- a model. Their outline is tests/DXF/tool.dxf.
+-- or InfoLink2). Tool 4, a ball touch probe (style 30) of one part, its adjusted Z (50) where the
+-- outline's NOCUT holder begins. Tool 5, an external turning tool (style 31): an ISO insert (mask
+-- 13) of 80 degrees, IC 12.7, r 0.8, 4.76 thick, in a holder without a model. Their outline is
+-- tests/DXF/tool.dxf.
 DELETE FROM CAMStyles WHERE ToolNr IN (1, 2, 3, 4, 5);
 DELETE FROM ToolParts WHERE ToolNr IN (1, 2, 3, 4, 5);
 DELETE FROM Tools WHERE Nr IN (1, 2, 3, 4, 5);
@@ -28,7 +29,7 @@ INSERT INTO Parts (ID, Descript, MaskNr, DMC, CLength, ZInfluence, XInfluence, Y
          (106, 'Angle head 90', 9, 0, 0, 60, 25, 10, 90, NULL, '.\\holder.stl', 5006, 0, 0),
          (107, 'Collet chuck ER20', 8, 0, 0, 70, 0, 0, 0, '.\\holder.stl', NULL, 5007, 0, 0),
          (108, 'Probe ball 6', 2, 6, 0, 120, 0, 0, 0, NULL, NULL, 5008, 1, 1);
-INSERT INTO ToolParts (ToolNr, PartID, Pos, AdjZVal) VALUES (3, 105, 1, NULL), (3, 106, 2, NULL), (3, 107, 3, 75), (4, 108, 1, 125);
+INSERT INTO ToolParts (ToolNr, PartID, Pos, AdjZVal) VALUES (3, 105, 1, NULL), (3, 106, 2, NULL), (3, 107, 3, 75), (4, 108, 1, 50);
 INSERT INTO Tools (Nr, ID, Descript, Design, Machine, Teeth, DMC, CLength, CRadius, CArc, Sense, Coolent, Length)
   VALUES (5, 'T5', 'External turn 80', 'Turn', 'VDI40', 1, 0, 12.9, 0.8, 80, 2, 1, 150);
 INSERT INTO CAMStyles (ToolNr, CAMID, StyleId) VALUES (5, 12, '31');

@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the CAM interface program OBRETIX-TopSolidCam-Interface.exe on this machine, after
 # `dotnet build GalviDex.sln`, from an install folder that install.sh lays out; the .cfg also names
-# UserModelsPath, the folder Models with the tools' outlines T1.dxf to T4.dxf. The install folder
+# UserModelsPath, the folder Models with the tools' outlines T1.dxf to T5.dxf. The install folder
 # (the data folder) holds the holder parts' model holder.stl.
 #   stubs/caminterface.sh /config          the configuration dialog
 #   stubs/caminterface.sh [tool numbers]   the export of the tools (default: 1 2) to the stand-in

@@ -212,7 +212,7 @@ namespace GalviDex.Tests
         }
 
         // Tool 4, a ball touch of one part: without a probe part after it, its work length is its
-        // adjusted Z (125) and the ball's radius.
+        // adjusted Z (50) and the ball's radius, and its outline is split there into cutter and holder.
         [Fact]
         public void BallTouchPublishesItsTouchOriginAndCenterOffset()
         {
@@ -220,12 +220,17 @@ namespace GalviDex.Tests
             var data = new toolDataContainer(WTDataProvider.GetDefaultInstance(), 4, generator.CAMID);
             var probe = (DataGenerator.BallTouch)generator.GetCAMToolType(data);
             probe.SetToolData(data);
+            IFDataGenerator.UserModelsPath = work;
+            File.Copy(Path.Combine("DXF", "tool.dxf"), Path.Combine(work, "T4.dxf"));
+            TopSolidToolShapeParser shape = probe.ToolShape();
+            Assert.Equal(new[] { "line adapter -50,0 -50,10", "line adapter -50,10 -80,10", "line adapter -80,10 -80,0" }, DXF2GEOTests.Describe(shape.Holder));
+            Assert.Equal("line shank -50,4 -50,0", DXF2GEOTests.Describe(shape.Cutter).Last());
             var cam = new TopSolidCAM();
             cam.Connect();
             try
             {
                 var document = new DocumentId("Part-7");
-                Assert.Equal(new Dictionary<string, double> { { "TouchDiameter", 0.006 }, { "WorkLength", 0.128 } }, Reals(probe, document));
+                Assert.Equal(new Dictionary<string, double> { { "TouchDiameter", 0.006 }, { "WorkLength", 0.053 } }, Reals(probe, document));
                 Assert.Equal(new[] { "OffsetDescription TopSolidPublishingText", "Offset3D TopSolidPublishingRealLength", "Offset2D TopSolidPublishingRealLength",
                     "PlaneCompensation TopSolidPublishingPlane", "PointCompensation TopSolidPublishingPoint" },
                     TopSolidCAM.GetFunctionPublishings(Assert.Single(probe.CalcOffsets), document).Select(p => p.PublishingName + " " + p.GetType().Name));

@@ -27,7 +27,7 @@ namespace GalviDex.Tests
             "line adapter -80,10 -80,0",
         };
 
-        static IEnumerable<string> Describe(IEnumerable<GEOEntity> geos)
+        internal static IEnumerable<string> Describe(IEnumerable<GEOEntity> geos)
         {
             return geos.Select(g => FormattableString.Invariant($"{g.type} {g.iscut} {g.p1x:0.###},{g.p1y:0.###} {g.p2x:0.###},{g.p2y:0.###}"));
         }
