@@ -140,6 +140,7 @@ namespace GalviDex.Tests
                 Find<TextBox>(add, "txtRepeatPwd").Text = "secreT";
                 Click(add, "btnOK");
                 Assert.False(users.ExistUser("operator"));
+                Assert.True(Find<Label>(add, "lblPWDNoMatch").Visible);
                 Find<TextBox>(add, "txtRepeatPwd").Text = "secret";
                 Click(add, "btnOK");
                 Assert.Equal(DialogResult.OK, add.DialogResult);
@@ -163,6 +164,23 @@ namespace GalviDex.Tests
                 Click(form, "btnUDelete", "MessageBoxForm", Yes);
             }
             Assert.False(users.ExistUser("operator"));
+        }
+
+        // The dialog enables the new password's boxes once the change-password box is ticked.
+        [Fact]
+        public void UserPasswordIsChangedOnTheDialog()
+        {
+            AppUser user = AddUser("changed", "old");
+            using (ChangeUser change = LanriNorApp.GetInstance<ChangeUser>(new ConstructorArgument("appUserId", user.AppUserId)))
+            {
+                change.Show();
+                Find<CheckBox>(change, "chkChangePwd").Checked = true;
+                Assert.True(Find<TextBox>(change, "txtNewPwd").Enabled);
+                Find<TextBox>(change, "txtNewPwd").Text = Find<TextBox>(change, "txtRepeatPwd").Text = "new";
+                Click(change, "btnOk");
+            }
+            Assert.Equal(user.CreatePasswordHash("new"), AppUser.GetUserByName(wtdp, "changed").PHash);
+            user.DBDelete();
         }
 
         // Users change their own password: the old one must be right and the new one repeated.

@@ -1,3 +1,5 @@
+using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace GalviDex.Base
@@ -26,6 +28,22 @@ namespace GalviDex.Base
                         control.DataBindings.Remove(control.DataBindings[property]);
                     control.DataBindings.Add(new Binding(property, model, format.PropertyName, false, DataSourceUpdateMode.OnPropertyChanged));
                 }
+            // Mono's bindings do not follow a plain model's PropertyChanged, as .NET's do: there the
+            // bindings over the model in the form are read again on each notice.
+            if (model is INotifyPropertyChanged notifying && Type.GetType("Mono.Runtime") != null)
+            {
+                Control form = formats[0].Controls[0].TopLevelControl;
+                notifying.PropertyChanged += (sender, e) => ReadBindings(form, model, e.PropertyName);
+            }
+        }
+
+        static void ReadBindings(Control control, object model, string property)
+        {
+            foreach (Binding binding in control.DataBindings)
+                if (binding.DataSource == model && binding.BindingMemberInfo.BindingField == property)
+                    binding.ReadValue();
+            foreach (Control child in control.Controls)
+                ReadBindings(child, model, property);
         }
 
         public static void ShowWarningMessageBox(string message, IWin32Window owner)

@@ -61,6 +61,7 @@ namespace GalviDex.Platform
             // 
             this.lblPWDNoMatch.ForeColor = System.Drawing.Color.Red;
             this.lblPWDNoMatch.Location = new System.Drawing.Point(2, 112);
+            this.lblPWDNoMatch.Name = "lblPWDNoMatch";
             this.lblPWDNoMatch.Size = new System.Drawing.Size(260, 13);
             this.lblPWDNoMatch.Text = "The passwords do not match.";
             // 
