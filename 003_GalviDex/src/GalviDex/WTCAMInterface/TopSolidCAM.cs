@@ -159,9 +159,9 @@ namespace GalviDex.WTCAMInterface
 					flank3d.ZDirection = new Direction3D(0, 1, 0);
 
                     // Sketch Y equals -GEO x, so -p2x of the last holder element places the frame
-                    // at the holder's end along the tool axis. Without a holder, the assembly
-                    // length is used as is, in mm, before the conversion below.
-                    double distance = ToolShape.Holder.Count > 0 ? -ToolShape.Holder.GetLast().p2x : CurrentTool.ToolAssemblyData.Length;
+                    // at the holder's end along the tool axis. Without a holder, the negated assembly
+                    // length is used, in mm, before the conversion below.
+                    double distance = ToolShape.Holder.Count > 0 ? -ToolShape.Holder.GetLast().p2x : -CurrentTool.ToolAssemblyData.Length;
 					flank3d.Origin.Y = TopSolidCAM.MMtoMeter(distance);
 
 					ElementId flank3dId = TopSolidHost.Geometries3D.CreateFrame(inDocId, flank3d);
