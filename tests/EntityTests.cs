@@ -17,7 +17,7 @@ namespace GalviDex.Tests
             return part;
         }
 
-        // A site takes the next number, and a blank name is made from it.
+        // A site takes the next number, and a blank name is made from it; a given name is kept.
         [Fact]
         public void SiteRoundTrip()
         {
@@ -36,6 +36,13 @@ namespace GalviDex.Tests
 
             again.DBDelete();
             Assert.Throws<WTRecordNotFoundException>(() => new Site(wtdp, site.Nr).FillData(false));
+
+            var named = new Site(wtdp, 0, "Plant");
+            named.DBInsert();
+            var loadedNamed = new Site(wtdp, named.Nr);
+            loadedNamed.FillData(false);
+            Assert.Equal("Plant", loadedNamed.Name);
+            named.DBDelete();
         }
 
         // A new part gets its number from the database and a site part at the selected site; update

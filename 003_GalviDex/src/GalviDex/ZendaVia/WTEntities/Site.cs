@@ -22,9 +22,10 @@ namespace GalviDex.Platform.WTEntities
         public Site(WTDataProvider wtdp, int nr = 0, string name = null)
             : base(wtdp)
         {
-            // Only the number is stored here; the name argument is never assigned, so an unnamed
-            // site gets its default name in DBInsert.
+            // The number and the name are stored here; an unnamed site gets its default name in
+            // DBInsert.
             Nr = nr;
+            Name = name;
         }
 
         [DBFieldInt]
@@ -42,9 +43,9 @@ namespace GalviDex.Platform.WTEntities
                     new[] { "@Nr" },
                     new object[] { AppUserSelections.GetInstance().SelSiteNr }
                     );
-                // Throws if no site row matches the selected site number, because ExecuteScalar
+                // Returns null if no site row matches the selected site number, because ExecuteScalar
                 // then yields null.
-                return result.ToString();
+                return result == null ? null : result.ToString();
             }
         }
 
