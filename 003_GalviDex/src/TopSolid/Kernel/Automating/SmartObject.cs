@@ -481,7 +481,7 @@ namespace TopSolid.Kernel.Automating
         /// <param name="inItemLabel">Item from which the section3D is created</param>
         public SmartSection3D(ElementId inElementId, ItemLabel inItemLabel)
         {
-            Type = SmartSection3DType.Element;
+            Type = SmartSection3DType.Item;
             ElementId = inElementId;
             ItemLabel = inItemLabel;
         }
@@ -552,7 +552,7 @@ namespace TopSolid.Kernel.Automating
         /// <param name="inIsReversed">Indicates whether the profile is inverted</param>
         public SmartProfile3D(ElementId inElementId, ItemLabel inItemLabel, bool inIsReversed)
         {
-            Type = SmartProfile3DType.Element;
+            Type = SmartProfile3DType.Item;
             ElementId = inElementId;
             ItemLabel = inItemLabel;
             IsReversed = inIsReversed;
