@@ -87,10 +87,9 @@ namespace TopSolid.Cam.NC.Kernel.Automating
 		/// <returns>The hash code for the current instance.</returns>
 		public override int GetHashCode()
 		{
-			// Throws NullReferenceException when name is null, which happens for a
-			// default(ParameterId) since that never runs the constructor; Empty carries
-			// string.Empty and hashes without error.
-			return elementId.GetHashCode()^name.GetHashCode();
+			// A null name, which happens for a default(ParameterId) since that never runs the
+			// constructor, contributes zero; Empty carries string.Empty and hashes without error.
+			return elementId.GetHashCode()^(name != null ? name.GetHashCode() : 0);
 		}
 		
 		/// <summary>
