@@ -34,7 +34,7 @@ namespace TopSolid.Kernel.Automating.Exceptions
         protected static void DoTranslateToFault(MessageVersion inVersion, ref Message inError, string inReason, object inErrorInstance, Exception inInnerException)
         {
             // converts the exception to a SOAP Message for the specific version of the soap protocol
-            MessageFault fault = MessageFault.CreateFault(new FaultCode(inInnerException != null ? inInnerException.GetType().FullName : ""), new FaultReason(inReason), inErrorInstance);
+            MessageFault fault = MessageFault.CreateFault(new FaultCode(inInnerException != null ? inInnerException.GetType().FullName : typeof(ExceptionBase).FullName), new FaultReason(inReason), inErrorInstance);
             // This replaces whatever message the caller passed in. The action string is fixed for
             // every fault built here.
             inError = System.ServiceModel.Channels.Message.CreateMessage(inVersion, fault, "failAction");
