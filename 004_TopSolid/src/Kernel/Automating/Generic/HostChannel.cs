@@ -98,9 +98,20 @@ namespace TopSolid.Kernel.Automating.Generic
 			// The null check makes repeated Dispose calls harmless.
 			if (channelFactory != null)
 			{
-                // Close can throw if the channel has faulted; if it does, the fields below are not
-                // reset.
-                channelFactory.Close();
+                // Close can throw if the channel has faulted; the factory is then aborted and the
+                // fields below are still reset.
+                try
+                {
+                    channelFactory.Close();
+                }
+                catch (CommunicationException)
+                {
+                    channelFactory.Abort();
+                }
+                catch (TimeoutException)
+                {
+                    channelFactory.Abort();
+                }
                 channelFactory = null;
                 // because service is proxied to channelfactory, also set to null
                 service = default(TService);
