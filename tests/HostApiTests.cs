@@ -1,5 +1,7 @@
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.Serialization;
 using TopSolid.Cad.Design.Automating;
 using TopSolid.Cad.Drafting.Automating;
 using TopSolid.Kernel.Automating;
@@ -41,6 +43,17 @@ namespace GalviDex.Tests
             {
                 listener.Stop();
             }
+        }
+
+        // An enum that is a data contract crosses the service only by its marked members.
+        [Fact]
+        public void RenderModeCrossesTheDataContractSerializer()
+        {
+            var serializer = new DataContractSerializer(typeof(RenderMode));
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, RenderMode.Gouraud);
+            stream.Position = 0;
+            Assert.Equal(RenderMode.Gouraud, serializer.ReadObject(stream));
         }
     }
 }
