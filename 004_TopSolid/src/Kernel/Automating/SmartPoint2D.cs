@@ -58,11 +58,11 @@ namespace TopSolid.Kernel.Automating
         }
 
         /// <summary>
-        /// This label overload sets Element, not Item, although a label is stored.
+        /// Item form: null geometry.
         /// </summary>
         public SmartPoint2D(ElementId inElementId, ItemLabel inItemLabel)
         {
-            Type = SmartPoint2DType.Element;
+            Type = SmartPoint2DType.Item;
             Geometry = null;
             ElementId = inElementId;
             ItemLabel = inItemLabel;
