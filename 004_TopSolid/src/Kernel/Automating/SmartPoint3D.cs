@@ -79,9 +79,8 @@ namespace TopSolid.Kernel.Automating
         /// </summary>
         public SmartPoint3D ( ElementId inElementId , ItemLabel inItemLabel )
         {
-            // This overload also sets SmartPoint3DType.Element, not Item, even though a label is
-            // stored, so Type alone does not tell whether ItemLabel is used.
-            this.Type = SmartPoint3DType.Element;
+            // The label names the item of the element that supplies the point.
+            this.Type = SmartPoint3DType.Item;
             this.Geometry = null;
             this.ElementId = inElementId;
             this.ItemLabel = inItemLabel;

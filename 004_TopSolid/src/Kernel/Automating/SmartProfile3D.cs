@@ -47,11 +47,11 @@ namespace TopSolid.Kernel.Automating
         }
 
         /// <summary>
-        /// This overload also sets Element even though a label is given; it does not choose Item.
+        /// Item form: the label names the item of the element.
         /// </summary>
         public SmartProfile3D(ElementId inElementId, ItemLabel inItemLabel, bool inIsReversed)
         {
-            Type = SmartProfile3DType.Element;
+            Type = SmartProfile3DType.Item;
             ElementId = inElementId;
             ItemLabel = inItemLabel;
             IsReversed = inIsReversed;

@@ -41,12 +41,11 @@ namespace TopSolid.Kernel.Automating
         }
 
         /// <summary>
-        /// Unlike the enumeration, text, frame and axis types, this label overload also sets
-        /// Element, not Item.
+        /// Item form: the label names the item of the element.
         /// </summary>
         public SmartSection3D(ElementId inElementId, ItemLabel inItemLabel)
         {
-            Type = SmartSection3DType.Element;
+            Type = SmartSection3DType.Item;
             ElementId = inElementId;
             ItemLabel = inItemLabel;
         }
