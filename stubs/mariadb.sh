@@ -2,8 +2,8 @@
 # Stand-in for the SQL Server of the code's MSSQL data source: a MariaDB server of its own on
 # 127.0.0.1:3310, data folder $GALVIDEX_DB_DIR (default /tmp/galvidex-mariadb), with
 # lower_case_table_names=1 and sql_mode MSSQL, holding database galvidex (user galvidex,
-# password galvidex, as 003_GalviDex/WTDataProvider.cfg names them) loaded from
-# 003_GalviDex/GalviDex.sql. Needs Debian's mariadb-server.
+# password galvidex, as src/WTDataProvider.cfg names them) loaded from
+# src/GalviDex.sql. Needs Debian's mariadb-server.
 #   stubs/mariadb.sh start   starts it on a fresh data folder and loads the schema
 #   stubs/mariadb.sh stop    stops it and removes the data folder
 set -euo pipefail
@@ -42,7 +42,7 @@ CREATE DATABASE galvidex;
 CREATE USER galvidex@'127.0.0.1' IDENTIFIED BY 'galvidex';
 GRANT ALL ON galvidex.* TO galvidex@'127.0.0.1';
 SQL
-    sql galvidex < "$repo/003_GalviDex/GalviDex.sql"
+    sql galvidex < "$repo/src/GalviDex.sql"
     ;;
 stop)
     [ ! -S "$sock" ] || mariadb-admin --socket="$sock" -u "$(id -un)" shutdown

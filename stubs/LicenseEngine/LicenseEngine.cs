@@ -2,7 +2,7 @@
 // WTIllegalLicenseException), which is not part of this source and whose code rules are unknown.
 // It knows no valid licence code and no licensed module: every code is refused, the clipboard
 // holds no valid licence, and nothing can pass it. Compiled into the GalviDex library
-// (003_GalviDex/GalviDex.csproj).
+// (src/GalviDex.csproj).
 using System.Collections.Generic;
 
 namespace GalviDex.Base
