@@ -13,8 +13,8 @@ namespace GalviDex.Base
         }
 
         /// <summary>
-        /// The selected site; at first the default site (Site.DEFAULT_NR).
+        /// The selected site; at first the default site.
         /// </summary>
-        public int SelSiteNr { get; set; } = 1;
+        public int SelSiteNr { get; set; } = Platform.WTEntities.Site.DEFAULT_NR;
     }
 }
