@@ -241,8 +241,20 @@ namespace TopSolid.Cam.NC.Kernel.Automating
 			if (channelFactory != null) 
 			{			
 				// Closing the factory also closes the channel created from it, after which Service
-				// is reset to its default.
-				channelFactory.Close();
+				// is reset to its default. Close can throw if the channel has faulted; the factory
+				// is then aborted and the fields are still reset.
+				try
+				{
+					channelFactory.Close();
+				}
+				catch (System.ServiceModel.CommunicationException)
+				{
+					channelFactory.Abort();
+				}
+				catch (TimeoutException)
+				{
+					channelFactory.Abort();
+				}
 				channelFactory = null;
 				service = default(TService);
 			}
