@@ -191,7 +191,7 @@ namespace TopSolid.Cam.NC.Kernel.Automating
 			// Quotas are raised to Int32.MaxValue so that large string payloads and messages from
 			// the service are not rejected by the default binding limits.
 			pipeBinding.ReaderQuotas.MaxStringContentLength = Int32.MaxValue;
-			pipeBinding.MaxReceivedMessageSize = 2147483647;
+			pipeBinding.MaxReceivedMessageSize = Int32.MaxValue;
 			// The endpoint name is built from the full type name of the service contract, so
 			// renaming or moving the interface changes the pipe it connects to.
 			channelFactory = new System.ServiceModel.ChannelFactory<TService>(pipeBinding, new System.ServiceModel.EndpointAddress("net.pipe://localhost/TopSolidCam/Pipe."+typeof(TService).ToString()));
