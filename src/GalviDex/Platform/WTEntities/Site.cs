@@ -45,7 +45,7 @@ namespace GalviDex.Platform.WTEntities
                     );
                 // Returns null if no site row matches the selected site number, because ExecuteScalar
                 // then yields null.
-                return result == null ? null : result.ToString();
+                return result?.ToString();
             }
         }
 
