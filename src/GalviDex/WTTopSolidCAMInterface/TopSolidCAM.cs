@@ -619,6 +619,10 @@ namespace GalviDex.WTTopSolidCAMInterface
                     PdmObjectId holderPartsFolderId = FindFolder(toolPartsFolderId, HolderPartsFolderName);
                     if (holderPartsFolderId.IsEmpty) holderPartsFolderId = TopSolidHost.Pdm.CreateFolder(toolPartsFolderId, HolderPartsFolderName);
 
+                    // The earlier revisions of the documents in the tool's parts folder are made
+                    // obsolete before the holder and insert parts are rebuilt and checked in.
+                    SetAllObsoleteInFolder(toolPartsFolderId);
+
                     List<DocumentId> holderDocIds = new List<DocumentId>();
                     if (CurrentTool.ImportUserModelFile && CurrentTool.TryGet3DUserModel(out var modelPath))
                     {
@@ -650,10 +654,6 @@ namespace GalviDex.WTTopSolidCAMInterface
                     TopSolidHost.Application.StartModification("InheritOccurrenceFunctions from insert and holder", true);
                     InheritCutterAndHolderFunctions(docId, holderDocIds, docIdInsert);
                     TopSolidHost.Application.EndModification(true, true);
-
-                    // Every document in the tool's parts folder is made obsolete before the
-                    // assembly is saved, including the holder and insert parts just checked in.
-                    SetAllObsoleteInFolder(toolPartsFolderId);
 
                     TopSolidHost.Documents.Save(docId);
                     TopSolidHost.Documents.Close(docId, false, true);
